@@ -1,0 +1,11 @@
+using Dorteza.HostServer;
+
+namespace Dorteza.HostServer.Json
+{
+    public class HostServerContext : Dorteza.HostServer.HostServerContext
+    {
+        public HostServerContext()
+        {
+        }
+    }
+}

@@ -1,0 +1,404 @@
+using System;
+using System.Data;
+using System.Dynamic;
+using System.Collections.Generic;
+using Dorteza.MiniAccess.OrMap;
+
+namespace Dorteza.MiniAccess.SqlServer
+{
+	public class TableMap
+	{
+		public TableMap()
+		{
+		}
+
+		public TableMap(string tableName, Database database)
+		{
+            if ((null == database) ||
+                (null == tableName))
+            {
+                throw new ArgumentNullException("获取数据表的架构，必须指定有效的数据库对象和表名称。", "database, tableName");
+            }
+
+            this.tableName = tableName;
+            this.SetSchemaFromDb(database);
+            this.SetDefaultColumnMaps();
+		}
+
+		public TableMap(string tableName, Database database, CommandType commandType, bool isDebug, EntityTag entity) : this(tableName, database)
+		{
+            this.SetDefaultTableMap(database, commandType, isDebug);
+            this.SetTableMapFromXml(entity);
+            this.SetColumnMapsFromXml(entity.PropertyList);
+		}
+
+		public string TableName
+		{
+			get { return tableName; }
+			set
+			{
+				if (string.IsNullOrEmpty(value))
+				{
+					throw new ArgumentNullException("TableName属性不能设置为空串。");
+				}
+
+				tableName = value;
+			}
+		}
+
+		public string IdentityColumn
+		{
+			get { return identityColumn; }
+			set { identityColumn = value == null ? "" : value; }
+		}
+
+		public CommandType CommandType
+		{
+			get { return commandType; }
+			set { commandType = value; }
+		}
+
+		public string InsertCommand
+		{
+			get { return insertCommand; }
+			set { insertCommand = value == null ? "" : value; }
+		}
+
+		public string DeleteCommand
+		{
+			get { return deleteCommand; }
+			set { deleteCommand = value == null ? "" : value; }
+		}
+
+		public string DeleteByConditionsCommand
+		{
+			get { return deleteByConditionsCommand; }
+			set { deleteByConditionsCommand = value == null ? "" : value; }
+		}
+
+		public string UpdateCommand
+		{
+			get { return updateCommand; }
+			set { updateCommand = value == null ? "" : value; }
+		}
+
+		public string FetchCommand
+		{
+			get { return fetchCommand; }
+			set { fetchCommand = value == null ? "" : value; }
+		}
+
+		public string SearchCommand
+		{
+			get { return searchCommand; }
+			set { searchCommand = value == null ? "" : value; }
+		}
+
+		public IList<ColumnMap> ColumnMaps
+		{
+            get { return columnMaps; }
+        }
+
+		public IList<ColumnMap> PrimaryKeyMaps
+		{
+            get
+            {
+                IList<ColumnMap> collection = new List<ColumnMap>();
+                foreach (ColumnMap columnMap in this.columnMaps)
+                {
+                    if (columnMap.ColumnMapType == ColumnMapType.PrimaryKeyMap)
+                    {
+                        collection.Add(columnMap);
+                    }
+                }
+
+                return collection;
+            }
+        }
+
+        public IList<ColumnMap> PrimaryKeyColumns
+        {
+            get
+            {
+                IList<ColumnMap> collection = new List<ColumnMap>();
+                foreach (ColumnMap columnMap in this.columnMaps)
+                {
+                    if (IsPrimaryKey(columnMap.ColumnName))
+                    {
+                        collection.Add(columnMap);
+                    }
+                }
+
+                return collection;
+            }
+        }
+
+        public IList<ColumnMap> ForeignKeyColumns
+		{
+            get
+            {
+                IList<ColumnMap> collection = new List<ColumnMap>();
+                foreach (ColumnMap columnMap in this.columnMaps)
+                {
+                    if (IsForeignKey(columnMap.ColumnName))
+                    {
+                        collection.Add(columnMap);
+                    }
+                }
+
+                return collection;
+            }
+        }
+
+		public bool IsIdentity(string columnName)
+        {
+            return (this.identityColumn == columnName);
+        }
+
+		public bool IsPrimaryKey(string columnName)
+        {
+            return this.primaryKeyColumns.Contains(columnName);
+        }
+
+		public bool IsForeignKey(string columnName)
+        {
+            return this.foreignKeyColumns.Contains(columnName);
+        }
+
+        public ColumnMap GetColumn(string columnName)
+        {
+            foreach (ColumnMap columnMap in this.ColumnMaps)
+            {
+                if (columnMap.ColumnName.ToLower() == columnName.ToLower())
+                {
+                    return columnMap;
+                }
+            }
+
+            return null;
+        }
+
+		private void SetSchemaFromDb(Database database)
+        {
+            string commandText = "sp_help [" + this.tableName.Replace("]", "]]") + "]";
+            IDataReader reader = database.ExecuteReader(CommandType.Text, commandText);
+
+            if (null == reader) { throw new ArgumentException("指定的数据库表不存在。", "tableName"); }
+
+            if (!reader.NextResult())
+            {
+                throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
+            }
+
+            foreach(dynamic item in database.LoadObjectList(reader)) {
+                dynamic obj = item;
+                ColumnMap cloum = new ColumnMap();
+                cloum.ColumnName = obj.Column_name;
+                cloum.Type = obj.Type;
+                cloum.Computed = obj.Computed;
+                cloum.Length = (int)obj.Length;
+                cloum.Prec = obj.Prec;
+                cloum.Scale = obj.Scale;
+                cloum.Nullable = obj.Nullable;
+                cloum.TrimTrailingBlanks = obj.TrimTrailingBlanks;
+                cloum.FixedLenNullInSource = obj.FixedLenNullInSource;
+                cloum.Collation = obj.Collation;
+                this.ColumnMaps.Add(cloum);
+            }
+
+            if (!reader.NextResult())
+            {
+                throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
+            }
+
+            reader.Read();
+            dynamic item2 = database.LoadObject(reader);
+            if (((string)item2.Identity) != "No identity column defined.")
+            {
+                this.identityColumn = item2.Identity;
+            }
+            
+            if (!reader.NextResult())
+            {
+                throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
+            }
+
+            if (!reader.NextResult())
+            {
+                throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
+            }
+
+            IList<ExpandoObject> constraints = null, foreignKeys = null;
+            if (reader.NextResult())
+            {
+                constraints = database.LoadObjectList(reader);
+            }
+
+            if (reader.NextResult())
+            {
+                foreignKeys = database.LoadObjectList(reader);
+            }
+
+            if ((constraints == null) &&
+                (foreignKeys == null))
+            {
+                return;
+            }
+
+            IList<ExpandoObject> items = null;
+            if (null == foreignKeys)
+            {
+                if (((IDictionary<string, object>)constraints[0]).ContainsKey("index_name")) { return; }
+                items = constraints;
+            }
+            else
+            {
+                items = foreignKeys;
+            }
+
+            foreach (dynamic item in items) {
+                if (item.constraint_type.StartsWith("PRIMARY KEY"))
+                {
+                    string s = item.constraint_keys;
+                    char[] sep = { ',', ' ' };
+                    string[] tmpArr = s.Split(sep);
+                    foreach (string str in tmpArr)
+                    {
+                        if (!string.IsNullOrEmpty(str))
+                            this.primaryKeyColumns.Add(str);
+                    }
+                }
+                if (item.constraint_type.StartsWith("FOREIGN KEY"))
+                {
+                    this.foreignKeyColumns.Add(item.constraint_keys);
+                }
+            }
+		}
+
+        public void SetDefaultTableMap(Database database, CommandType commandType, bool isDebug)
+        {
+            if (commandType != CommandType.StoredProcedure)
+                throw new NotSupportedException("使用了暂不受支持的命令方式: " + commandType);
+
+            this.InsertCommand = ProcedureBuilder.CreateInsertProcedure(
+                this.tableName, this.columnMaps, database, this.IdentityColumn, isDebug);
+            this.DeleteByConditionsCommand = ProcedureBuilder.CreateDeleteByConditionsProcedure(
+                this.tableName, this.columnMaps, database, isDebug);
+            this.SearchCommand = ProcedureBuilder.CreateSearchProcedure(
+                this.tableName, this.columnMaps, database, isDebug);
+
+            if (PrimaryKeyColumns.Count > 0)
+            {
+                this.DeleteCommand = ProcedureBuilder.CreateDeleteProcedure(
+                    this.tableName, this.columnMaps, database, isDebug);
+                this.UpdateCommand = ProcedureBuilder.CreateUpdateProcedure(
+                    this.tableName, this.columnMaps, database, isDebug);
+                this.FetchCommand = ProcedureBuilder.CreateFetchProcedure(
+                    this.tableName, this.columnMaps, database, isDebug);
+            }
+        }
+
+		private void SetTableMapFromXml(EntityTag entity)
+        {
+            if (entity.CommandType != null) this.CommandType = (CommandType)Enum.Parse(typeof(CommandType), entity.CommandType);
+
+            if (entity.Insert != null) this.InsertCommand = entity.Insert;
+            if (entity.Delete != null) this.DeleteCommand = entity.Delete;
+            if (entity.MultipleDelete != null) this.DeleteByConditionsCommand = entity.MultipleDelete;
+            if (entity.Update != null) this.UpdateCommand = entity.Update;
+            if (entity.Fetch != null) this.FetchCommand = entity.Fetch;
+            if (entity.Search != null) this.SearchCommand = entity.Search;
+        }
+
+		private void SetDefaultColumnMaps()
+        {
+            foreach(ColumnMap columnMap in this.columnMaps)
+            {
+                if (IsPrimaryKey(columnMap.ColumnName))
+                {
+                    columnMap.ColumnMapType = ColumnMapType.PrimaryKeyMap;
+                }
+                else if (IsForeignKey(columnMap.ColumnName))
+                {
+                    columnMap.ColumnMapType = ColumnMapType.ManyToOneMap;
+                }
+                else
+                {
+                    columnMap.ColumnMapType = ColumnMapType.PropertyMap;
+                }
+
+                columnMap.PropertyName = GetPropertyName(columnMap.ColumnName);
+                columnMap.IsInsert = true;
+                columnMap.IsUpdate = true;
+
+                if (IsIdentity(columnMap.ColumnName))
+                {
+                    columnMap.IsInsert = false;
+                    columnMap.IsUpdate = false;
+                }
+
+                if (IsPrimaryKey(columnMap.ColumnName) &&
+                    columnMap.Type.ToLower() == "uniqueidentifier")
+                {
+                    columnMap.IsUpdate = false;
+                }
+            }
+        }
+
+        private void SetColumnMapsFromXml(IList<PropertyTag> properties)
+        {
+            foreach (PropertyTag propTags in properties)
+            {
+                string propname = propTags.Name;
+                string colname = propTags.Column;
+                if (colname == null)
+                {
+                    colname = propname;
+                }
+
+                foreach (ColumnMap columnMap in this.ColumnMaps)
+                {
+                    if (columnMap.ColumnName == colname)
+                    {
+                        columnMap.PropertyName = propname;
+                        columnMap.ColumnMapType = propTags.MapType;
+                        if (propTags.Update != null) columnMap.IsUpdate = (propTags.Update.ToLower() == "true");
+                        if (propTags.Insert != null) columnMap.IsInsert = (propTags.Insert.ToLower() == "true");
+                        break;
+                    }
+                }
+            }
+        }
+
+		private static string GetPropertyName(string colname)
+        {
+            string pn = colname.Substring(0, 1).ToUpper() + colname.Substring(1);
+            return string.Join("_", pn.Split(' '));
+        }
+
+		private static string GetFieldValue(object fieldValue)
+        {
+            if (fieldValue is DBNull)
+            {
+                return null;
+            }
+            else
+            {
+                return ((string) fieldValue);
+            }
+        }
+
+		private string	   tableName;
+		private string     identityColumn;
+		private CommandType    commandType;
+		private string     insertCommand;
+		private string     deleteCommand;
+		private string     deleteByConditionsCommand;
+		private string     updateCommand;
+		private string     fetchCommand;
+		private string     searchCommand;
+		private IList<ColumnMap> columnMaps = new List<ColumnMap>();
+        private IList<string>       primaryKeyColumns = new List<string>();
+        private IList<string>       foreignKeyColumns = new List<string>();
+	}
+}
