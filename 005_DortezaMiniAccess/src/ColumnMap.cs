@@ -6,6 +6,7 @@
  */
 using System;
 using System.Data;
+using Dorteza.MiniAccess.OrMap;
 
 namespace Dorteza.MiniAccess
 {
@@ -147,6 +148,10 @@ namespace Dorteza.MiniAccess
         public string Prec { get; set; }
         public string Scale { get; set; }
         public string Nullable { get; set; }
+        public string Type { get; set; }
+        public string TrimTrailingBlanks { get; set; }
+        public string FixedLenNullInSource { get; set; }
+        public string Collation { get; set; }
         public ColumnMapType ColumnMapType { get; set; }
         /// <summary>
         /// This has no counterpart in the attribute, which never records the property it decorates.

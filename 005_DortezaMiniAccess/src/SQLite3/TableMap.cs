@@ -4,7 +4,6 @@ using System.Data;
 using System.Dynamic;
 using System.Linq;
 using Dorteza.MiniAccess.OrMap;
-using Dorteza.MiniAccess.Common;
 
 namespace Dorteza.MiniAccess.SQLite3
 {
