@@ -129,7 +129,7 @@ namespace Dorteza.MiniAccess.SQLite3
 		/// <returns>返回受影响的行数</returns>
 		public int DeleteEntities<T>(string conditions){
 			TableMap tableMap = GetTableMap (typeof(T).FullName);
-			return GetDatabase ().ExecuteNonQuery (tableMap.DeleteByConditionsCommand, conditions);
+			return GetDatabase ().ExecuteNonQuery (tableMap.DeleteByConditionsCommand + conditions);
 		}
 		public int DeleteEntities<T>(string conditions, params object[] parameters)
 		{/////删除数据库中的数据
@@ -158,7 +158,8 @@ namespace Dorteza.MiniAccess.SQLite3
 				foreach(ColumnMap cMap in tableMap.ColumnMaps)
 				{
 					cm=cMap;
-					parameterIndex=i+1;
+					if(!cm.IsInsert) continue;	//插入命令只有插入列的参数，没有返回值参数
+					parameterIndex=i;
 					try
 					{
 						value=type.GetProperty(cm.PropertyName, BindingFlags.NonPublic|BindingFlags.Public|BindingFlags.Instance).GetValue(t, null);
@@ -175,20 +176,23 @@ namespace Dorteza.MiniAccess.SQLite3
 				}
 				#endregion
 
-				result=GetDatabase().ExecuteNonQuery(dbCmd);
+				using(IDataReader reader=GetDatabase().ExecuteReader(dbCmd))
+				{//插入命令最后返回新记录的rowid
+					value=reader.Read()?reader.GetValue(0):null; result=reader.RecordsAffected;
+				}
 #region 获取新添加记录的标识列的值
 				i=0;
 				foreach(ColumnMap cmp in tableMap.ColumnMaps)
 				{
 					cm=cmp;
 					parameterIndex=i+1;
-					if(!cm.IsInsert)
+					if(tableMap.IsIdentity(cm.ColumnName))
 					{
 						#region 设置实体的属性值
 						try
 						{
 							type.GetProperty(cm.PropertyName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(t,
-								GetDatabase().GetParameterValue(dbCmd, dbCmd.Parameters[parameterIndex].ParameterName),
+								value,
 								null);
 						}
 						catch (AmbiguousMatchException e)
@@ -225,7 +229,7 @@ namespace Dorteza.MiniAccess.SQLite3
 			using(DbCommand dbCmd=GetDatabase().GetStoredProcCommand(tableMap.UpdateCommand))
 			{
 				GetDatabase().DiscoverParameters(dbCmd);
-				int parameterIndex=1;
+				int parameterIndex=0;	//SQLite命令没有返回值参数
 				ColumnMap cm;
 
 				foreach(ColumnMap cmp in tableMap.ColumnMaps)
@@ -272,7 +276,7 @@ namespace Dorteza.MiniAccess.SQLite3
 			Type type=typeof(T);
 			TableMap tableMap=GetTableMap(type.FullName);
 			IList<T> list=new List<T>();
-            using (IDataReader reader = GetDatabase().ExecuteReader(tableMap.SearchCommand, condition))
+            using (IDataReader reader = GetDatabase().ExecuteReader(tableMap.SearchCommand + condition))
             {
                 while (reader.Read())
                 {
@@ -317,7 +321,7 @@ namespace Dorteza.MiniAccess.SQLite3
 		{
 			TableMap tableMap=GetTableMap(typeof(T).FullName);
 
-            using (IDataReader reader = GetDatabase().ExecuteReader(tableMap.SearchCommand, condition))
+            using (IDataReader reader = GetDatabase().ExecuteReader(tableMap.SearchCommand + condition))
             {
                 while (reader.Read())
                 {

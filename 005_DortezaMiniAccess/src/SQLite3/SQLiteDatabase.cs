@@ -44,7 +44,7 @@ namespace Dorteza.MiniAccess.SQLite3
 			foreach (int num in numList)
 			{
 				conditionTemplate = System.Text.RegularExpressions.Regex.Replace(conditionTemplate, "\\{" + num + "\\}",
-				parameterList[num].ParameterName, System.Text.RegularExpressions.RegexOptions.Multiline);
+				parameterList[numList.IndexOf(num)].ParameterName, System.Text.RegularExpressions.RegexOptions.Multiline);
 			}
 			return conditionTemplate;
 		}
@@ -82,8 +82,8 @@ namespace Dorteza.MiniAccess.SQLite3
 		#endregion
 		protected override void DeriveParameters(DbCommand discoveryCommand)
 		{
-			SQLiteDataAdapter dprovider=new SQLiteDataAdapter((SQLiteCommand)discoveryCommand);
-			new SQLiteCommandBuilder(dprovider);
+			foreach (string name in System.Text.RegularExpressions.Regex.Matches(discoveryCommand.CommandText, "@\\w+").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).Distinct())
+				discoveryCommand.Parameters.Add(new SQLiteParameter(name));
 		}
 
 		public override void CreateProcedure(string procedureName, string parametersText, string bodyText, bool isDebug)

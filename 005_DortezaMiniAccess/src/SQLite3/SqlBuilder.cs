@@ -40,7 +40,7 @@ namespace Dorteza.MiniAccess.SQLite3
                     if (isFirstColum) isFirstColum = false;
                 }
             }
-            builder.Append("\r\n)\r\n");
+            builder.Append("\r\n);\r\nSELECT last_insert_rowid()\r\n");
 
             return builder.ToString();
         }
@@ -56,7 +56,7 @@ namespace Dorteza.MiniAccess.SQLite3
             StringBuilder builder = new StringBuilder();
             builder.Append("DELETE");
             builder.Append(" FROM [" + tableName + "]\r\n");
-            builder.Append(WhereByKeysString(tableName, columnMaps));
+            builder.Append(WhereByKeysString(tableName, columnMaps, true));
             return builder.ToString();
         }
 
@@ -69,10 +69,8 @@ namespace Dorteza.MiniAccess.SQLite3
         static public string BuildDeleteByConditionsSql(string tableName, IList<ColumnMap> columnMaps)
         {
             StringBuilder builder = new StringBuilder();
-            builder.Append("DECLARE @N NVarChar(800);\r\nSET @N=N'");
             builder.Append("DELETE\r\n");
-            builder.Append("\tFROM [" + tableName + "] '\r\n\t+ @Conditions;\r\n");
-            builder.Append("EXECUTE sp_executesql @N\r\n");
+            builder.Append("\tFROM [" + tableName + "] ");
             return builder.ToString();
         }
 
@@ -111,7 +109,7 @@ namespace Dorteza.MiniAccess.SQLite3
                 throw new OrMapException("表 <" + tableName + "> 没有可以更新的字段。");
             }
             builder.Append("\r\n");
-            builder.Append(WhereByKeysString(tableName, columnMaps));
+            builder.Append(WhereByKeysString(tableName, columnMaps, false));
             return builder.ToString();
         }
 
@@ -126,7 +124,7 @@ namespace Dorteza.MiniAccess.SQLite3
             StringBuilder builder = new StringBuilder();
             builder.Append(GetSelectString(tableName, columnMaps));
             builder.Append("FROM [" + tableName + "]\r\n");
-            builder.Append(WhereByKeysString(tableName, columnMaps));
+            builder.Append(WhereByKeysString(tableName, columnMaps, true));
             return builder.ToString();
         }
 
@@ -139,10 +137,8 @@ namespace Dorteza.MiniAccess.SQLite3
         static public string BuildSelectByConditionsSql(string tableName, IList<ColumnMap> columnMaps)
         {
             StringBuilder builder = new StringBuilder();
-            builder.Append("DECLARE @N NVarChar(2000);\r\nSET @N=N'");
             builder.Append(GetSelectString(tableName, columnMaps));
-            builder.Append("\tFROM [" + tableName + "] '+ @Conditions;\r\n");
-            builder.Append("EXECUTE sp_executesql @N\r\n");
+            builder.Append("\tFROM [" + tableName + "] ");
             return builder.ToString();
         }
 
@@ -172,19 +168,21 @@ namespace Dorteza.MiniAccess.SQLite3
         /// </summary>
         /// <param name="tableName">表名。</param>
         /// <param name="columnMaps">表映射。</param>
+        /// <param name="byTemplate">键值写作{0}、{1}…模板（按值调用的命令），否则写作@列名参数。</param>
         /// <returns></returns>
-        static private string WhereByKeysString(string tableName, IList<ColumnMap> columnMaps)
+        static private string WhereByKeysString(string tableName, IList<ColumnMap> columnMaps, bool byTemplate)
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("WHERE\r\n");
             bool isFirstColumn = true;
+            int keyIndex = 0;
             
             foreach (ColumnMap columnMap in columnMaps)
             {
                 if(columnMap.ColumnMapType == Dorteza.MiniAccess.OrMap.ColumnMapType.PrimaryKeyMap)
                 {
                     if (!isFirstColumn) builder.Append(" AND\r\n");
-                    builder.Append("\t" + ColumnNameString(columnMap.ColumnName) + " = " + ParameterString(columnMap.ColumnName));
+                    builder.Append("\t" + ColumnNameString(columnMap.ColumnName) + " = " + (byTemplate ? "{" + keyIndex++ + "}" : ParameterString(columnMap.ColumnName)));
                     if (isFirstColumn) isFirstColumn = false;
                 }
             }

@@ -210,6 +210,8 @@ namespace Dorteza.MiniAccess.SQLite3
                 cm.Type = c.type;
                 cm.Nullable = c.notnull == 0 ? "Null" : "Not Null";
                 this.ColumnMaps.Add(cm);
+                if (c.pk > 0)
+                    this.primaryKeyColumns.Add(c.name);
                 if (c.pk == 1)
                 {
                     this.identityColumn = c.name;

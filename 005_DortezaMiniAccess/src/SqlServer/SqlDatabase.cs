@@ -271,7 +271,7 @@ namespace Dorteza.MiniAccess.SqlServer
             foreach (int num in numList)
             {
                 conditionTemplate = Regex.Replace(conditionTemplate, @"\{" + num + @"\}",
-                    parameterList[num].ParameterName, RegexOptions.Multiline);
+                    parameterList[numList.IndexOf(num)].ParameterName, RegexOptions.Multiline);
             }
             return conditionTemplate;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Dynamic;
 using System.Collections.Generic;
 using Dorteza.MiniAccess.OrMap;
@@ -203,6 +204,7 @@ namespace Dorteza.MiniAccess.SqlServer
                 cloum.TrimTrailingBlanks = obj.TrimTrailingBlanks;
                 cloum.FixedLenNullInSource = obj.FixedLenNullInSource;
                 cloum.Collation = obj.Collation;
+                SetColumnTypes(cloum);
                 this.ColumnMaps.Add(cloum);
             }
 
@@ -367,6 +369,48 @@ namespace Dorteza.MiniAccess.SqlServer
                         break;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Derives the parameter declaration, DbType and .NET type from sp_help's Type, Length
+        /// (bytes, -1 for max), Prec and Scale.
+        /// </summary>
+        private static void SetColumnTypes(ColumnMap columnMap)
+        {
+            string type = columnMap.Type.ToLower();
+            string size = columnMap.Length == -1 ? "max" : (type.StartsWith("n") ? columnMap.Length / 2 : columnMap.Length).ToString();
+            switch (type)
+            {
+                case "char": case "varchar": case "nchar": case "nvarchar": case "binary": case "varbinary":
+                    columnMap.DeclareType = type + "(" + size + ")";
+                    break;
+                case "decimal": case "numeric":
+                    columnMap.DeclareType = type + "(" + columnMap.Prec.Trim() + "," + columnMap.Scale.Trim() + ")";
+                    break;
+                default:
+                    columnMap.DeclareType = type;
+                    break;
+            }
+            SqlDbType sqlDbType = type == "numeric" ? SqlDbType.Decimal : type == "sql_variant" ? SqlDbType.Variant : (SqlDbType)Enum.Parse(typeof(SqlDbType), type, true);
+            columnMap.DbType = new SqlParameter { SqlDbType = sqlDbType }.DbType;
+            switch (columnMap.DbType)
+            {
+                case DbType.Int64: columnMap.SystemType = typeof(long); break;
+                case DbType.Int32: columnMap.SystemType = typeof(int); break;
+                case DbType.Int16: columnMap.SystemType = typeof(short); break;
+                case DbType.Byte: columnMap.SystemType = typeof(byte); break;
+                case DbType.Boolean: columnMap.SystemType = typeof(bool); break;
+                case DbType.Decimal: case DbType.Currency: columnMap.SystemType = typeof(decimal); break;
+                case DbType.Double: columnMap.SystemType = typeof(double); break;
+                case DbType.Single: columnMap.SystemType = typeof(float); break;
+                case DbType.Date: case DbType.DateTime: case DbType.DateTime2: columnMap.SystemType = typeof(DateTime); break;
+                case DbType.DateTimeOffset: columnMap.SystemType = typeof(DateTimeOffset); break;
+                case DbType.Time: columnMap.SystemType = typeof(TimeSpan); break;
+                case DbType.Guid: columnMap.SystemType = typeof(Guid); break;
+                case DbType.Binary: columnMap.SystemType = typeof(byte[]); break;
+                case DbType.Object: columnMap.SystemType = typeof(object); break;
+                default: columnMap.SystemType = typeof(string); break;
             }
         }
 
