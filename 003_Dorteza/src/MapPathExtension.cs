@@ -3,7 +3,6 @@
  * current SiteWare's mapping, so both give the same path.
  */
 using System.Web;
-using Dorteza.Common;
 using Dorteza.HostServer;
 using Dorteza.Misc;
 

@@ -8,7 +8,6 @@
 using System;
 using System.Web;
 
-using Dorteza.Common;
 using Dorteza.HostServer;
 using Dorteza.Misc;
 

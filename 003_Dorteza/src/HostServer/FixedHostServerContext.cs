@@ -7,7 +7,6 @@
 using System.Collections.Generic;
 using System.Configuration;
 
-using Dorteza.Common;
 
 namespace Dorteza.HostServer
 {

@@ -187,5 +187,14 @@ namespace Dorteza.HostServer
 
         [DataMember]
         public bool ContainsAccount { get; set; }
+
+        [DataMember]
+        public string ConnectionString { get; set; }
+
+        [DataMember]
+        public string ProviderName { get; set; }
+
+        [DataMember]
+        public string StorageLocation { get; set; }
     }
 }

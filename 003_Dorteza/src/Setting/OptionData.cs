@@ -15,7 +15,6 @@ using System.Web;
 using System.Web.Security;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using Dorteza.Common;
 using Dorteza.HostServer;
 using Dorteza.Misc;
 using Dorteza.Setting.EntityAccess;
@@ -68,7 +67,7 @@ namespace Dorteza.Setting
 
         public static OptionData GetInitialValue(string optionName)
         {
-            return InitialSettings.Instance.GetInitialValue(optionName);
+            return InitialSettings.Instance.GetInitialValue<OptionData>(optionName);
         }
 
         public OptionData FetchSystem()
