@@ -53,7 +53,7 @@ CREATE TABLE RegisterUser (
 GO
 CREATE UNIQUE INDEX UIX_AccountContextCode_LoweredUserName ON RegisterUser (AccountContextCode, LoweredUserName)
 GO
-CREATE UNIQUE INDEX UIX_AccountContextCode_LoweredEmail ON RegisterUser (AccountContextCode, LoweredEmail)
+CREATE INDEX IX_AccountContextCode_LoweredEmail ON RegisterUser (AccountContextCode, LoweredEmail)
 GO
 CREATE TABLE RoleCategory (
     Id int IDENTITY(1,1) NOT NULL,

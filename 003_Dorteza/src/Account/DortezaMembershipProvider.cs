@@ -370,7 +370,7 @@ namespace Dorteza.Account
                 throw new MembershipPasswordException("无效的用户名：" + username);
             if (rue.IsLockedOut)
                 throw new MembershipPasswordException("The supplied user is locked out.");
-            String password = "";
+            String password = rue.Password;
             if (GetAccountContext().RequiresQuestionAndAnswer
                 && !CheckPassword(answer, rue.PasswordAnswer))
             {
@@ -507,6 +507,7 @@ namespace Dorteza.Account
         {
             RegisterUserEntity rue = GetUserByName(user.UserName);
             rue.Email = user.Email;
+            rue.LoweredEmail = user.Email?.ToLower();
             rue.Comment = user.Comment;
             rue.IsApproved = user.IsApproved;
             rue.Save();

@@ -1,7 +1,8 @@
 /*
  * One registered user of an account context (table RegisterUser): name, password and email data
- * and the membership counters and dates. Fetched by UserGuid or through the unique indexes
- * UIX_AccountContextCode_LoweredUserName and UIX_AccountContextCode_LoweredEmail.
+ * and the membership counters and dates. Fetched by UserGuid, by the unique index
+ * UIX_AccountContextCode_LoweredUserName, or by e-mail (unique only when the context's
+ * RequiresUniqueEmail is set, so the e-mail index IX_AccountContextCode_LoweredEmail is not unique).
  */
 using Dorteza.MiniAccess;
 

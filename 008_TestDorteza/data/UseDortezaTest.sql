@@ -1,0 +1,4 @@
+CREATE DATABASE DortezaTest
+GO
+USE DortezaTest
+GO
