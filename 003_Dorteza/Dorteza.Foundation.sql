@@ -136,3 +136,22 @@ CREATE TABLE UserSetting (
     CONSTRAINT FK_UserSetting_Setting FOREIGN KEY (SettingId) REFERENCES Setting (Id)
 )
 GO
+CREATE TABLE Role (
+    Id int IDENTITY(1,1) NOT NULL,
+    RoleCategoryId int NOT NULL,
+    Name nvarchar(256) NOT NULL,
+    LoweredName nvarchar(256) NOT NULL,
+    CONSTRAINT PK_Role PRIMARY KEY (Id),
+    CONSTRAINT FK_Role_RoleCategory FOREIGN KEY (RoleCategoryId) REFERENCES RoleCategory (Id)
+)
+GO
+CREATE UNIQUE INDEX UIX_RoleCategoryId_LoweredName ON Role (RoleCategoryId, LoweredName)
+GO
+CREATE TABLE UsersInRoles (
+    UserGuid uniqueidentifier NOT NULL,
+    RoleId int NOT NULL,
+    CONSTRAINT PK_UsersInRoles PRIMARY KEY (UserGuid, RoleId),
+    CONSTRAINT FK_UsersInRoles_RegisterUser FOREIGN KEY (UserGuid) REFERENCES RegisterUser (UserGuid),
+    CONSTRAINT FK_UsersInRoles_Role FOREIGN KEY (RoleId) REFERENCES Role (Id)
+)
+GO

@@ -42,7 +42,11 @@ namespace TestDorteza
         [ClassInitialize()]
         public static void MyClassInitialize(TestContext testContext)
         {
-            
+            // The tests run in declaration order: AddUsersToRolesTest needs the role before
+            // CreateRoleTest, which then finds it, and RemoveUsersFromRolesTest comes after the
+            // tests that expect demo1 in the role.
+            RoleProviderData.LayDown();
+            target = (DortezaRoleProvider)Roles.Provider;
         }
 
         /// <summary>

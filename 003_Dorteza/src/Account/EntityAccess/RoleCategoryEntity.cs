@@ -1,7 +1,8 @@
 /*
  * A titled category of roles within one account context (table RoleCategory); the title is
- * unique per context.
+ * unique per context. Its roles are the Role rows whose RoleCategoryId is its Id.
  */
+using System.Collections.Generic;
 using Dorteza.MiniAccess;
 
 namespace Dorteza.Account.EntityAccess
@@ -65,6 +66,30 @@ namespace Dorteza.Account.EntityAccess
                     title = value;
                 }
             }
+        }
+        #endregion
+        #region 外键关联
+        /// <summary>
+        /// The roles of this category, sorted by lowered name.
+        /// </summary>
+        public IList<RoleEntity> GetRoleEntities()
+        {
+            return AccountAccess.GetInstance().SearchEntities<RoleEntity>("WHERE RoleCategoryId={0} ORDER BY LoweredName", id);
+        }
+
+        /// <summary>
+        /// The roles of this category that the user with userGuid is linked to, sorted by lowered name.
+        /// </summary>
+        public IList<RoleEntity> GetRoleEntities(System.Guid userGuid)
+        {
+            return AccountAccess.GetInstance().SearchEntities<RoleEntity>(
+                "WHERE RoleCategoryId={0} AND Id IN (SELECT RoleId FROM UsersInRoles WHERE UserGuid={1}) ORDER BY LoweredName", id, userGuid);
+        }
+        #endregion
+        #region Static Methods
+        public static RoleCategoryEntity FetchByUIX_AccountContextCode_Title(string accountContextCode, string title)
+        {
+            return AccountAccess.GetInstance().FindEntity<RoleCategoryEntity>("WHERE AccountContextCode={0} AND Title={1}", accountContextCode, title);
         }
         #endregion
     }
