@@ -1,8 +1,8 @@
 /*
  * Loads every option element of the settings file once, creates each option from its assembly and
- * type names, and fills its properties from the text of its property children. Each option is
- * stored under a key that combines the option name and type. GetInitialValue rebuilds that key
- * from a name and the requested type to hand back the stored object.
+ * type names with its name as the one constructor argument, and fills its properties from the text
+ * of its property children. Each option is stored under a key that combines the option name and
+ * type. GetInitialValue hands back the option of that name whose object is of the requested type.
  */
 using System;
 using System.Collections.Generic;
@@ -46,7 +46,7 @@ namespace Dorteza.Setting
                 String name = node.Attributes["name"].Value;
                 String assembly = node.Attributes["assembly"].Value;
                 String type = node.Attributes["type"].Value;
-                Object option = Activator.CreateInstance(assembly, type).Unwrap();
+                Object option = Activator.CreateInstance(assembly, type, false, 0, null, new object[] { name }, null, null).Unwrap();
                 Type optionType = option.GetType();
                 foreach (XmlNode propertyNode in node.SelectNodes("property"))
                 {
@@ -65,11 +65,11 @@ namespace Dorteza.Setting
         /// </summary>
         public T GetInitialValue<T>(String name) where T:class
         {
-            // Matches only when the type attribute in the file equals the full type name,
-            // namespace included; otherwise null comes back, since T is a class.
-            string key = name + "{" + typeof(T).FullName + "}";
-            if (!options.ContainsKey(key)) return default(T);
-            return (T)options[key];
+            // The declared type or one derived from it matches (OptionData asks for the base
+            // type); with no such option null comes back, since T is a class.
+            foreach (var pair in options)
+                if (pair.Key.StartsWith(name + "{") && pair.Value is T) return (T)pair.Value;
+            return default(T);
         }
 
         /// <summary>

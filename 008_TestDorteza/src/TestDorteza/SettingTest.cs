@@ -43,7 +43,7 @@ namespace TestDorteza
         {
             string userName = "Bob"; 
             string[] role = new string[]{""}; 
-            System.Web.HttpContext.Current.User = new PrincipalForTest(userName,role);
+            System.Threading.Thread.CurrentPrincipal = new PrincipalForTest(userName,role);
         }
 
         /// <summary>

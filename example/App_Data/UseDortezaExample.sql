@@ -1,0 +1,4 @@
+CREATE DATABASE DortezaExample
+GO
+USE DortezaExample
+GO
