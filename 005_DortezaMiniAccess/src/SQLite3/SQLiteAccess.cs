@@ -181,11 +181,9 @@ namespace Dorteza.MiniAccess.SQLite3
 					value=reader.Read()?reader.GetValue(0):null; result=reader.RecordsAffected;
 				}
 #region 获取新添加记录的标识列的值
-				i=0;
 				foreach(ColumnMap cmp in tableMap.ColumnMaps)
 				{
 					cm=cmp;
-					parameterIndex=i+1;
 					if(tableMap.IsIdentity(cm.ColumnName))
 					{
 						#region 设置实体的属性值
@@ -201,7 +199,6 @@ namespace Dorteza.MiniAccess.SQLite3
 						} 
 						#endregion
 					}
-					++i;
 				}
 				#endregion
 			t.IsNew=false;	
