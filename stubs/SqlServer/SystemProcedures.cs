@@ -110,7 +110,7 @@ namespace SqlServerStandIn {
                 + "status nvarchar(600), compatibility_level tinyint"), rows, DoneToken);
             if (name == null) return;
             var path = new FileInfo(Catalog.FilePath(Folder, (string)rows[0][0]));
-            Output.ResultSet(Cols("name nchar(128), fileid smallint, filename nchar(260), filegroup nvarchar(128), size nvarchar(18), "
+            Output.ResultSet(Cols("name nchar(128), fileid smallint, filename nvarchar(260), filegroup nvarchar(128), size nvarchar(18), "
                 + "maxsize nvarchar(18), growth nvarchar(18), usage varchar(9)"),
                 new[] { new object[] { rows[0][0], (short)1, path.FullName, "PRIMARY", (path.Length / 1024) + " KB", "Unlimited", "65536 KB", "data only" } }, DoneToken);
         }

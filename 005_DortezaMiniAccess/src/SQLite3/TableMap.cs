@@ -217,6 +217,9 @@ namespace Dorteza.MiniAccess.SQLite3
                     this.identityColumn = c.name;
                 }
             }
+            // 只有唯一的INTEGER主键列才是rowid，即标识列
+            if (this.primaryKeyColumns.Count != 1 || !"INTEGER".Equals(GetColumn(this.identityColumn).Type, StringComparison.OrdinalIgnoreCase))
+                this.identityColumn = null;
             IList<ExpandoObject> fks = null, idxs = null;
             if (reader.NextResult())
             {

@@ -8,3 +8,13 @@ CREATE TABLE Tag (
     Name TEXT,
     Weight INTEGER
 );
+CREATE TABLE Label (
+    Code TEXT PRIMARY KEY,
+    Note TEXT
+);
+CREATE TABLE Bed (
+    Row INTEGER,
+    Col TEXT,
+    Crop TEXT,
+    PRIMARY KEY (Row, Col)
+);

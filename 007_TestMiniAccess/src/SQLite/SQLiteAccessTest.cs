@@ -40,7 +40,7 @@ namespace TestMiniAccess.SQLite
         [TestInitialize]
         public void EmptyTables()
         {
-            Access.ExecuteNonQuery("DELETE FROM Item; DELETE FROM Tag");
+            Access.ExecuteNonQuery("DELETE FROM Item; DELETE FROM Tag; DELETE FROM Label; DELETE FROM Bed");
         }
 
         [TestMethod]
@@ -125,6 +125,37 @@ namespace TestMiniAccess.SQLite
         }
 
         [TestMethod]
+        public void KeysOtherThanTheRowidAreInsertedAndLocateTheRow()
+        {
+            Label label = new Label { Code = "herb", Note = "kitchen" };
+            Assert.AreEqual(1, label.Save());
+            Assert.AreEqual("herb", label.Code);
+            Label loaded = Access.FetechEntity<Label>("herb");
+            Assert.AreEqual("kitchen", loaded.Note);
+            loaded.Code = "spice";
+            loaded.Note = "shelf";
+            Assert.AreEqual(1, loaded.Save());
+            Assert.IsNull(Access.FetechEntity<Label>("herb"));
+            Assert.AreEqual("shelf", Access.FetechEntity<Label>("spice").Note);
+            loaded.IsDelete = true;
+            Assert.AreEqual(1, loaded.Save());
+            Assert.IsNull(Access.FetechEntity<Label>("spice"));
+
+            foreach (var (row, col) in new[] { (1L, "a"), (1L, "b"), (2L, "a") })
+                new Bed { Row = row, Col = col, Crop = row + col }.Save();
+            Bed bed = Access.FetechEntity<Bed>(1L, "b");
+            Assert.AreEqual("1b", bed.Crop);
+            bed.Crop = "bean";
+            Assert.AreEqual(1, bed.Save());
+            Assert.AreEqual("bean", Access.FetechEntity<Bed>(1L, "b").Crop);
+            Assert.AreEqual("1a", Access.FetechEntity<Bed>(1L, "a").Crop);
+            bed.IsDelete = true;
+            Assert.AreEqual(1, bed.Save());
+            Assert.IsNull(Access.FetechEntity<Bed>(1L, "b"));
+            Assert.AreEqual(2, Access.SearchEntities<Bed>("").Count);
+        }
+
+        [TestMethod]
         public void TemplateNeedsItsArgumentsAndNullLoadsAsNull()
         {
             Assert.ThrowsException<Exception>(() => Access.SearchEntities<Item>("WHERE Name = {1}", "a"));
@@ -166,5 +197,29 @@ namespace TestMiniAccess.SQLite
 
         public string Name { get { return name; } set { if (!IsNew) ChangePropertyValue("Name", name); name = value; } }
         public long? Weight { get { return weight; } set { if (!IsNew) ChangePropertyValue("Weight", weight); weight = value; } }
+    }
+
+    public class Label : EntityBase<Label>
+    {
+        private string code;
+        private string note;
+
+        public Label() : base(SQLiteAccessTest.Access) { }
+
+        public string Code { get { return code; } set { if (!IsNew) ChangePropertyValue("Code", code); code = value; } }
+        public string Note { get { return note; } set { if (!IsNew) ChangePropertyValue("Note", note); note = value; } }
+    }
+
+    public class Bed : EntityBase<Bed>
+    {
+        private long row;
+        private string col;
+        private string crop;
+
+        public Bed() : base(SQLiteAccessTest.Access) { }
+
+        public long Row { get { return row; } set { if (!IsNew) ChangePropertyValue("Row", row); row = value; } }
+        public string Col { get { return col; } set { if (!IsNew) ChangePropertyValue("Col", col); col = value; } }
+        public string Crop { get { return crop; } set { if (!IsNew) ChangePropertyValue("Crop", crop); crop = value; } }
     }
 }

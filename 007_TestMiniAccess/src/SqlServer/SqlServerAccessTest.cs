@@ -197,8 +197,9 @@ namespace TestMiniAccess.SqlServer
             string database = new SqlConnectionStringBuilder(ConnectionString).InitialCatalog;
             Assert.IsTrue(DbUtility.ExistDb(database, ConnectionString));
             Assert.IsFalse(DbUtility.ExistDb("NoSuchDatabase", ConnectionString));
-            Assert.IsTrue(DbUtility.DbCreateDate(database, ConnectionString) <= DateTime.Today);
-            Assert.IsTrue(DbUtility.DbCreateFileDateTime(database, ConnectionString) <= DateTime.Now);
+            DateTime created = DbUtility.DbCreateDate(database, ConnectionString);
+            Assert.IsTrue(created <= DateTime.Today);
+            Assert.AreEqual(created, DbUtility.DbCreateFileDateTime(database, ConnectionString).Date);
 
             ProductEntity product = NewProduct("Checked", 8m);
             Assert.AreEqual(Access.SearchEntities<ProductEntity>("").Count, DbUtility.GetRecordNumber(Access.GetDatabase(), "Product"));
