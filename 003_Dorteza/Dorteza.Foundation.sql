@@ -20,8 +20,7 @@ CREATE TABLE [User] (
     AccountContextCode nvarchar(50) NOT NULL,
     IsAnonymous bit NOT NULL,
     LastActivityDate datetime NOT NULL,
-    CONSTRAINT PK_User PRIMARY KEY (UserGuid),
-    CONSTRAINT FK_User_AccountContext FOREIGN KEY (AccountContextCode) REFERENCES AccountContext (AccountContextCode)
+    CONSTRAINT PK_User PRIMARY KEY (UserGuid)
 )
 GO
 CREATE TABLE RegisterUser (
@@ -47,8 +46,7 @@ CREATE TABLE RegisterUser (
     FailedPasswordAnswerAttemptCount int NOT NULL,
     FailedPasswordAnswerAttemptWindowStart datetime NOT NULL,
     CONSTRAINT PK_RegisterUser PRIMARY KEY (UserGuid),
-    CONSTRAINT FK_RegisterUser_User FOREIGN KEY (UserGuid) REFERENCES [User] (UserGuid),
-    CONSTRAINT FK_RegisterUser_AccountContext FOREIGN KEY (AccountContextCode) REFERENCES AccountContext (AccountContextCode)
+    CONSTRAINT FK_RegisterUser_User FOREIGN KEY (UserGuid) REFERENCES [User] (UserGuid)
 )
 GO
 CREATE UNIQUE INDEX UIX_AccountContextCode_LoweredUserName ON RegisterUser (AccountContextCode, LoweredUserName)
@@ -59,8 +57,7 @@ CREATE TABLE RoleCategory (
     Id int IDENTITY(1,1) NOT NULL,
     AccountContextCode nvarchar(50) NOT NULL,
     Title nvarchar(256) NOT NULL,
-    CONSTRAINT PK_RoleCategory PRIMARY KEY (Id),
-    CONSTRAINT FK_RoleCategory_AccountContext FOREIGN KEY (AccountContextCode) REFERENCES AccountContext (AccountContextCode)
+    CONSTRAINT PK_RoleCategory PRIMARY KEY (Id)
 )
 GO
 CREATE UNIQUE INDEX UIX_AccountContextCode_Title ON RoleCategory (AccountContextCode, Title)
@@ -101,8 +98,7 @@ CREATE TABLE Domain (
     DomainName nvarchar(256) NOT NULL,
     SiteGuid uniqueidentifier NOT NULL,
     DomainType nvarchar(50) NOT NULL,
-    CONSTRAINT PK_Domain PRIMARY KEY (DomainName),
-    CONSTRAINT FK_Domain_Site FOREIGN KEY (SiteGuid) REFERENCES Site (SiteGuid)
+    CONSTRAINT PK_Domain PRIMARY KEY (DomainName)
 )
 GO
 CREATE TABLE SiteWare (
@@ -112,8 +108,7 @@ CREATE TABLE SiteWare (
     AccountContextName nvarchar(50) NULL,
     ConnectionString nvarchar(1000) NULL,
     ProviderName nvarchar(256) NULL,
-    CONSTRAINT PK_SiteWare PRIMARY KEY (Id),
-    CONSTRAINT FK_SiteWare_Site FOREIGN KEY (SiteGuid) REFERENCES Site (SiteGuid)
+    CONSTRAINT PK_SiteWare PRIMARY KEY (Id)
 )
 GO
 CREATE UNIQUE INDEX UIX_SiteGuid_WareName ON SiteWare (SiteGuid, WareName)
@@ -151,7 +146,6 @@ CREATE TABLE UsersInRoles (
     UserGuid uniqueidentifier NOT NULL,
     RoleId int NOT NULL,
     CONSTRAINT PK_UsersInRoles PRIMARY KEY (UserGuid, RoleId),
-    CONSTRAINT FK_UsersInRoles_RegisterUser FOREIGN KEY (UserGuid) REFERENCES RegisterUser (UserGuid),
     CONSTRAINT FK_UsersInRoles_Role FOREIGN KEY (RoleId) REFERENCES Role (Id)
 )
 GO

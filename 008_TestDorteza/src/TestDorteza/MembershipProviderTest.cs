@@ -234,6 +234,18 @@ namespace TestDorteza
             Assert.IsTrue(Membership.Provider.DeleteUser("DELETER", true));
             Assert.IsNull(Membership.Provider.GetUser("Deleter", false));
             Assert.IsFalse(Membership.Provider.DeleteUser("Deleter", true));
+
+            // A user in a role goes too, and the role's jobs still answer without the user.
+            RoleProviderData.LayDown();
+            RoleProvider roles = Roles.Providers["RuleTests"];
+            roles.CreateRole("Owner");
+            MembershipCreateStatus status;
+            P("Public").CreateUser("RoleHolder", "demo-password", "holder@example.com", null, null, true, null, out status);
+            roles.AddUsersToRoles(new[] { "RoleHolder" }, new[] { "Owner" });
+            Assert.IsTrue(P("Public").DeleteUser("RoleHolder", false));
+            Assert.AreEqual(0, roles.GetUsersInRole("Owner").Length);
+            Assert.IsFalse(roles.IsUserInRole("RoleHolder", "Owner"));
+            Assert.IsTrue(roles.DeleteRole("Owner", true));
         }
 
         [TestMethod]
