@@ -67,7 +67,9 @@ namespace Dorteza.Setting
 
         public static OptionData GetInitialValue(string optionName)
         {
-            return InitialSettings.Instance.GetInitialValue<OptionData>(optionName);
+            // Each caller gets its own copy, so a change to it leaves the defaults as they are.
+            OptionData option = InitialSettings.Instance.GetInitialValue<OptionData>(optionName);
+            return option == null ? null : GetOptionObject(GetOptionBytes(option));
         }
 
         public OptionData FetchSystem()

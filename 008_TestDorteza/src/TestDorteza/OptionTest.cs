@@ -22,7 +22,7 @@ namespace TestDorteza
         {
             OptionDemo initial = InitialSettings.Instance.GetInitialValue<OptionDemo>("demo");
             Assert.AreEqual("initial value", initial.OneProperty);
-            Assert.AreSame(initial, OptionData.GetInitialValue("demo"), "asked for as the base type");
+            Assert.AreEqual("initial value", One(OptionData.GetInitialValue("demo")), "asked for as the base type");
             Assert.IsNull(OptionData.GetInitialValue("undeclared"));
         }
 
@@ -40,9 +40,13 @@ namespace TestDorteza
             {
                 Guid userGuid = (Guid)Membership.GetUser().ProviderUserKey;
                 var option = new OptionDemo("demo");
-                Assert.AreEqual("initial value", One(option.CurrentOption()));
-                new OptionDemo("demo") { OneProperty = "mine" }.Save();
+                var mine = (OptionDemo)option.CurrentOption();
+                Assert.AreEqual("initial value", mine.OneProperty);
+                mine.OneProperty = "mine";
+                mine.Save();
                 Assert.AreEqual("initial value", One(option.FetchSystem()), "a new system row holds the initial value");
+                Assert.AreEqual("initial value", One(option.CurrentOption(Guid.NewGuid())), "another user");
+                Assert.AreEqual("initial value", One(OptionData.GetInitialValue("demo")), "the defaults, as anonymous requests read them");
                 Assert.AreEqual("mine", One(option.CurrentOption()));
                 new OptionDemo("demo") { OneProperty = "system" }.SaveSystem();
                 Assert.AreEqual("mine", One(option.CurrentOption(userGuid)));

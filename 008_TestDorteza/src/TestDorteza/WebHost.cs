@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Web;
 using System.Web.Hosting;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace TestDorteza
 {
@@ -34,9 +35,9 @@ namespace TestDorteza
         {
             HttpContext.Current = new HttpContext(new HttpRequest("", url, ""), new HttpResponse(new StringWriter()));
             if (userName != null) HttpContext.Current.User = new PrincipalForTest(userName);
-            // An exception that cannot cross back to the test's domain comes back as its text.
+            // An exception (or a failed assertion) that cannot cross back to the test's domain comes back as its text.
             try { job(); }
-            catch (Exception e) when (!e.GetType().IsSerializable) { throw new Exception(e.ToString()); }
+            catch (Exception e) when (!e.GetType().IsSerializable || e is UnitTestAssertException) { throw new Exception(e.ToString()); }
             finally { HttpContext.Current = null; }
         }
 
