@@ -121,11 +121,5 @@ namespace Dorteza.HostServer.EntityAccess
             }
         }
         #endregion
-        #region Static Methods
-        public static SiteWareEntity FetchByUIX_SiteGuid_WareName(System.Guid siteGuid, string wareName)
-        {
-            return HostServerAccess.GetInstance().FindEntity<SiteWareEntity>("WHERE SiteGuid={0} AND WareName={1}", siteGuid, wareName);
-        }
-        #endregion
     }
 }
