@@ -67,12 +67,13 @@ namespace Dorteza.Account
 
         private AccountContextEntity GetAccountContext()
         {
+            String contextCode = accountContextCode;
             if (!String.IsNullOrEmpty(accountRoleSetter))
             {
                 IAccountRoleSetter setter = Activator.CreateInstance(Type.GetType(accountRoleSetter)) as IAccountRoleSetter;
-                accountContextCode = setter.AccountContextCode;
+                contextCode = setter.AccountContextCode;
             }
-            return AccountContextEntity.Fetch(accountContextCode);
+            return AccountContextEntity.Fetch(contextCode);
         }
 
         public override String ApplicationName
@@ -294,7 +295,7 @@ namespace Dorteza.Account
             rue.LoweredUserName = username.ToLower();
             rue.Password = encodePassword;
             rue.Email = email;
-            rue.LoweredEmail = email.ToLower();
+            rue.LoweredEmail = email?.ToLower();
             rue.PasswordQuestion = passwordQuestion;
             rue.PasswordAnswer = encodePasswordAnswer;
             rue.IsApproved = isApproved;
@@ -350,7 +351,7 @@ namespace Dorteza.Account
             TimeSpan onlineSpan = new TimeSpan(0, Membership.UserIsOnlineTimeWindow, 0);
             DateTime compareTime = DateTime.Now.Subtract(onlineSpan);
             IList<UserEntity> users = AccountAccess.GetInstance().SearchEntities<UserEntity>("WHERE LastActivityDate >= '"
-                + compareTime.ToUniversalTime() + "'");
+                + compareTime + "'");
             return users.Count;
         }
 
@@ -549,7 +550,7 @@ namespace Dorteza.Account
             }
             else
             {
-                if (rue.FailedPasswordAttemptCount++ >= GetAccountContext().MaxInvalidPasswordAttempts)
+                if (++rue.FailedPasswordAttemptCount >= GetAccountContext().MaxInvalidPasswordAttempts)
                 {
                     rue.IsLockedOut = true;
                     rue.LastLockedOutDate = DateTime.Now;
@@ -577,7 +578,7 @@ namespace Dorteza.Account
             }
             else
             {
-                if (rue.FailedPasswordAnswerAttemptCount++ >= GetAccountContext().MaxInvalidPasswordAttempts)
+                if (++rue.FailedPasswordAnswerAttemptCount >= GetAccountContext().MaxInvalidPasswordAttempts)
                 {
                     rue.IsLockedOut = true;
                     rue.LastLockedOutDate = DateTime.Now;

@@ -98,6 +98,7 @@ namespace TestDorteza
 
             Create("Hashed", "MailA", "shared@example.com");
             Create("Hashed", "MailB", "Shared@example.com");
+            Assert.IsNotNull(P("Hashed").CreateUser("NoMail", "pass#1", null, "q", "a", true, null, out status), "an e-mail is optional here");
         }
 
         [TestMethod]
@@ -120,14 +121,14 @@ namespace TestDorteza
         {
             MembershipProvider p = P("Hashed");
             Create("Hashed", "Locker");
-            for (int attempt = 1; attempt <= p.MaxInvalidPasswordAttempts; attempt++)
+            for (int attempt = 1; attempt < p.MaxInvalidPasswordAttempts; attempt++)
             {
                 Assert.IsFalse(p.ValidateUser("Locker", "wrong"));
                 Assert.AreEqual(attempt, Row("Hashed", "locker").FailedPasswordAttemptCount);
             }
             Assert.IsFalse(p.GetUser("Locker", false).IsLockedOut);
             Assert.IsFalse(p.ValidateUser("Locker", "wrong"));
-            Assert.IsTrue(p.GetUser("Locker", false).IsLockedOut);
+            Assert.IsTrue(p.GetUser("Locker", false).IsLockedOut, "locked at the configured attempt");
             Assert.IsFalse(p.ValidateUser("Locker", "pass#Locker"), "a locked-out user is refused");
 
             Assert.IsTrue(p.UnlockUser("Locker"));
