@@ -33,7 +33,7 @@ namespace Dorteza.Account {
             return new DortezaMembershipProvider_Accessor(new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(a, m_privateType));
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Initialize@2")]
-        public override void Initialize(string name, global::System.Collections.Specialized.NameValueCollection config) {
+        public void Initialize(string name, global::System.Collections.Specialized.NameValueCollection config) {
             global::System.Type[] a = new System.Type[2];
             object[] b = new object[2];
             a[0] = typeof(string);
@@ -61,7 +61,7 @@ namespace Dorteza.Account {
             return (global::Dorteza.Account.EntityAccess.AccountContextEntity)(global::System.Object)m_privateObject.Invoke("GetAccountContext", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ApplicationName")]
-        public override string ApplicationName {
+        public string ApplicationName {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_ApplicationName@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -78,7 +78,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("EnablePasswordReset")]
-        public override bool EnablePasswordReset {
+        public bool EnablePasswordReset {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_EnablePasswordReset@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -87,7 +87,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("EnablePasswordRetrieval")]
-        public override bool EnablePasswordRetrieval {
+        public bool EnablePasswordRetrieval {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_EnablePasswordRetrieval@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -96,7 +96,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("RequiresQuestionAndAnswer")]
-        public override bool RequiresQuestionAndAnswer {
+        public bool RequiresQuestionAndAnswer {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_RequiresQuestionAndAnswer@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -105,7 +105,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("RequiresUniqueEmail")]
-        public override bool RequiresUniqueEmail {
+        public bool RequiresUniqueEmail {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_RequiresUniqueEmail@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -114,7 +114,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("MaxInvalidPasswordAttempts")]
-        public override int MaxInvalidPasswordAttempts {
+        public int MaxInvalidPasswordAttempts {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_MaxInvalidPasswordAttempts@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -123,7 +123,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("PasswordAttemptWindow")]
-        public override int PasswordAttemptWindow {
+        public int PasswordAttemptWindow {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_PasswordAttemptWindow@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -132,7 +132,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("PasswordFormat")]
-        public override global::System.Web.Security.MembershipPasswordFormat PasswordFormat {
+        public global::System.Web.Security.MembershipPasswordFormat PasswordFormat {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_PasswordFormat@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -141,7 +141,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("MinRequiredNonAlphanumericCharacters")]
-        public override int MinRequiredNonAlphanumericCharacters {
+        public int MinRequiredNonAlphanumericCharacters {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_MinRequiredNonAlphanumericCharacters@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -150,7 +150,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("MinRequiredPasswordLength")]
-        public override int MinRequiredPasswordLength {
+        public int MinRequiredPasswordLength {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_MinRequiredPasswordLength@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -159,7 +159,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("PasswordStrengthRegularExpression")]
-        public override string PasswordStrengthRegularExpression {
+        public string PasswordStrengthRegularExpression {
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_PasswordStrengthRegularExpression@0")]
             get {
                 global::System.Type[] a = new System.Type[0];
@@ -168,7 +168,7 @@ namespace Dorteza.Account {
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ChangePassword@3")]
-        public override bool ChangePassword(string username, string oldPwd, string newPwd) {
+        public bool ChangePassword(string username, string oldPwd, string newPwd) {
             global::System.Type[] a = new System.Type[3];
             object[] b = new object[3];
             a[0] = typeof(string);
@@ -180,7 +180,7 @@ namespace Dorteza.Account {
             return (bool)(global::System.Object)m_privateObject.Invoke("ChangePassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ChangePasswordQuestionAndAnswer@4")]
-        public override bool ChangePasswordQuestionAndAnswer(string username, string password, string newPwdQuestion, string newPwdAnswer) {
+        public bool ChangePasswordQuestionAndAnswer(string username, string password, string newPwdQuestion, string newPwdAnswer) {
             global::System.Type[] a = new System.Type[4];
             object[] b = new object[4];
             a[0] = typeof(string);
@@ -216,7 +216,7 @@ namespace Dorteza.Account {
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("DeleteUser@2")]
         
-        public override bool DeleteUser(string username, bool deleteAllRelatedData) {
+        public bool DeleteUser(string username, bool deleteAllRelatedData) {
             global::System.Type[] a = new System.Type[2];
             object[] b = new object[2];
             a[0] = typeof(string);
@@ -226,13 +226,13 @@ namespace Dorteza.Account {
             return (bool)(global::System.Object)m_privateObject.Invoke("DeleteUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetNumberOfUsersOnline@0")]
-        public override int GetNumberOfUsersOnline() {
+        public int GetNumberOfUsersOnline() {
             global::System.Type[] a = new System.Type[0];
             object[] b = new object[0];
             return (int)(global::System.Object)m_privateObject.Invoke("GetNumberOfUsersOnline", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetPassword@2")]
-        public override string GetPassword(string username, string answer) {
+        public string GetPassword(string username, string answer) {
             global::System.Type[] a = new System.Type[2];
             object[] b = new object[2];
             a[0] = typeof(string);
@@ -242,7 +242,7 @@ namespace Dorteza.Account {
             return (string)(global::System.Object)m_privateObject.Invoke("GetPassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetUser@2")]
-        public override MembershipUser GetUser(string username, bool userIsOnline) {
+        public MembershipUser GetUser(string username, bool userIsOnline) {
             global::System.Type[] a = new System.Type[2];
             object[] b = new object[2];
             a[0] = typeof(string);
@@ -252,7 +252,7 @@ namespace Dorteza.Account {
             return (MembershipUser)(global::System.Object)m_privateObject.Invoke("GetUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetUser@2")]
-        public override MembershipUser GetUser(object providerUserKey, bool userIsOnline) {
+        public MembershipUser GetUser(object providerUserKey, bool userIsOnline) {
             global::System.Type[] a = new System.Type[2];
             object[] b = new object[2];
             a[0] = typeof(object);
@@ -284,7 +284,7 @@ namespace Dorteza.Account {
             return (MembershipUser)(global::System.Object)m_privateObject.Invoke("GetMembershipUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("UnlockUser@1")]
-        public override bool UnlockUser(string username) {
+        public bool UnlockUser(string username) {
             global::System.Type[] a = new System.Type[1];
             object[] b = new object[1];
             a[0] = typeof(string);
@@ -292,7 +292,7 @@ namespace Dorteza.Account {
             return (bool)(global::System.Object)m_privateObject.Invoke("UnlockUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetUserNameByEmail@1")]
-        public override string GetUserNameByEmail(string email) {
+        public string GetUserNameByEmail(string email) {
             global::System.Type[] a = new System.Type[1];
             object[] b = new object[1];
             a[0] = typeof(string);
@@ -300,7 +300,7 @@ namespace Dorteza.Account {
             return (string)(global::System.Object)m_privateObject.Invoke("GetUserNameByEmail", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ResetPassword@2")]
-        public override string ResetPassword(string username, string answer) {
+        public string ResetPassword(string username, string answer) {
             global::System.Type[] a = new System.Type[2];
             object[] b = new object[2];
             a[0] = typeof(string);
@@ -310,7 +310,7 @@ namespace Dorteza.Account {
             return (string)(global::System.Object)m_privateObject.Invoke("ResetPassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("UpdateUser@1")]
-        public override void UpdateUser(global::System.Web.Security.MembershipUser user) {
+        public void UpdateUser(global::System.Web.Security.MembershipUser user) {
             global::System.Type[] a = new System.Type[1];
             object[] b = new object[1];
             a[0] = typeof(global::System.Web.Security.MembershipUser);
@@ -318,7 +318,7 @@ namespace Dorteza.Account {
             m_privateObject.Invoke("UpdateUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ValidateUser@2")]
-        public override bool ValidateUser(string username, string password) {
+        public bool ValidateUser(string username, string password) {
             global::System.Type[] a = new System.Type[2];
             object[] b = new object[2];
             a[0] = typeof(string);

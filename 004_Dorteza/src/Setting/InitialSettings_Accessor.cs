@@ -102,7 +102,7 @@ namespace Dorteza.Setting {
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Instance")]
         public static InitialSettings Instance {
             get {
-                return ((InitialSettings)(m_privateType.GetStaticField("Instance")));
+                return ((InitialSettings)(m_privateType.GetStaticProperty("Instance")));
             }
         }
     }
