@@ -165,20 +165,13 @@ namespace Dorteza.MiniAccess
         /// </summary>
         protected void ChangePropertyValue(string property, object value)
         {
-            // 老值和新值比较一下
+            // Only the first change records the value: it is the one the row still holds, so a
+            // later change keeps it and OldKeyValues still locates the row.
             if (oldPropertyValues.ContainsKey(property))
             {
-                // The object == operator matches only the same reference. A match removes the
-                // entry, as if the property had never changed.
-                if (oldPropertyValues[property] == value)
-                {
-                    oldPropertyValues.Remove(property);
-                    return;
-                }
+                return;
             }
 
-            // Otherwise the value passed in is stored under the property name, adding a new entry
-            // or overwriting an old one.
             oldPropertyValues[property] = value;
         }
 

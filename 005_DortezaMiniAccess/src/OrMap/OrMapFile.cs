@@ -51,7 +51,7 @@ namespace Dorteza.MiniAccess.OrMap
                 if (node.LocalName != "provider") continue;
                 if (node.Attributes["name"].Value == providerName)
                 {
-                    entityNamespace = node.Attributes["entity-namespace"].Value;
+                    entityNamespace = node.Attributes["entity-namespace"]?.Value;
                     if (string.IsNullOrEmpty(entityNamespace))
                         throw new OrMapException(string.Format("程序集{0}.dll对应的映射文件({1})格式不正确：<provider name=\"{2}\">元素的entity-namespace不能是null或者empty", assembly.GetName().Name, mdmFileFullName, providerName));
                     
@@ -112,6 +112,7 @@ namespace Dorteza.MiniAccess.OrMap
             entityTagList = new List<EntityTag>();
             foreach (XmlNode entityNode in providerNode.ChildNodes)
             {
+                if (entityNode.NodeType == XmlNodeType.Comment) continue;
                 if (entityNode.LocalName != "entity")
                 {
                     throw new OrMapException("映射文件格式不正确：文件的<provider>元素下必须是<entity>元素。");
@@ -121,6 +122,7 @@ namespace Dorteza.MiniAccess.OrMap
                 entityTag.PropertyList = new List<PropertyTag>();
                 foreach (XmlNode columnNode in entityNode.ChildNodes)
                 {
+                    if (columnNode.NodeType == XmlNodeType.Comment) continue;
                     PropertyTag propertyTag = ReadColumnMapFromXml(columnNode);
                     entityTag.PropertyList.Add(propertyTag);
                 }

@@ -164,7 +164,7 @@ namespace Dorteza.MiniAccess.SQLite3
 					{
 						value=type.GetProperty(cm.PropertyName, BindingFlags.NonPublic|BindingFlags.Public|BindingFlags.Instance).GetValue(t, null);
 					}
-					catch(AmbiguousMatchException e)
+					catch(Exception e) when (e is AmbiguousMatchException || e is NullReferenceException)
 					{
 						throw new OrMapException("实体"+type.FullName+"中没有找到指定的属性："+cm.PropertyName, e);
 					}
@@ -193,7 +193,7 @@ namespace Dorteza.MiniAccess.SQLite3
 								value,
 								null);
 						}
-						catch (AmbiguousMatchException e)
+						catch (Exception e) when (e is AmbiguousMatchException || e is NullReferenceException)
 						{
 							throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + cm.PropertyName, e);
 						} 
@@ -239,7 +239,7 @@ namespace Dorteza.MiniAccess.SQLite3
 						{
                             value = type.GetProperty(cm.PropertyName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(t, null);
                         }
-                        catch (AmbiguousMatchException e)
+                        catch (Exception e) when (e is AmbiguousMatchException || e is NullReferenceException)
 						{
                             throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + cm.PropertyName, e);
                         }
@@ -415,6 +415,8 @@ namespace Dorteza.MiniAccess.SQLite3
 					{
 						throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + cMap.PropertyName, e);
 					}
+					if (property == null)
+						throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + cMap.PropertyName);
 					
 					ordinal = reader.GetOrdinal(cMap.ColumnName);
                     if (!reader.IsDBNull(ordinal))

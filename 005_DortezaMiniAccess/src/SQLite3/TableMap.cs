@@ -30,7 +30,7 @@ namespace Dorteza.MiniAccess.SQLite3
         public TableMap(string tableName, Database database)
         {
             if (database == null || tableName == null)
-                throw new ArgumentNullException("获取数据表的架构，必须指定有效的数据库对象和表名称。", "database, tableName");
+                throw new ArgumentNullException("database, tableName", "获取数据表的架构，必须指定有效的数据库对象和表名称。");
             this.tableName = tableName;
             SetSchemaFromDb(database);
             SetDefaultColumnMaps();
@@ -48,9 +48,9 @@ namespace Dorteza.MiniAccess.SQLite3
             CommandType commandType, bool isDebug, EntityTag entity)
             : this(tableName, database)
         {
+            SetColumnMapsFromXml(entity.PropertyList);
             SetDefaultTableMap(database, commandType, isDebug);
             SetTableMapFromXml(entity);
-            SetColumnMapsFromXml(entity.PropertyList);
         }
 
         #region Public Properties
@@ -59,7 +59,7 @@ namespace Dorteza.MiniAccess.SQLite3
             get { return tableName; }
             set
             {
-                if (string.IsNullOrEmpty(tableName))
+                if (string.IsNullOrEmpty(value))
                     throw new ArgumentNullException("TableName属性不能设置为空串。");
                 tableName = value;
             }
@@ -196,64 +196,66 @@ namespace Dorteza.MiniAccess.SQLite3
         #region Private Methods
         private void SetSchemaFromDb(Database database)
         {
-            var reader = database.ExecuteReader(CommandType.Text, "PRAGMA table_info(\"" + tableName.Replace("\"", "\"\"") + "\")");
-            if (reader == null)
+            using (var reader = database.ExecuteReader(CommandType.Text, "PRAGMA table_info(\"" + tableName.Replace("\"", "\"\"") + "\")"))
             {
-                throw new ArgumentException("指定的数据库表不存在。", "tableName");
-            }
-            var cols = database.LoadObjectList(reader);
-            foreach (ExpandoObject col in cols)
-            {
-                dynamic c = col;
-                ColumnMap cm = new ColumnMap();
-                cm.ColumnName = c.name;
-                cm.Type = c.type;
-                cm.Nullable = c.notnull == 0 ? "Null" : "Not Null";
-                this.ColumnMaps.Add(cm);
-                if (c.pk > 0)
-                    this.primaryKeyColumns.Add(c.name);
-                if (c.pk == 1)
+                if (reader == null)
                 {
-                    this.identityColumn = c.name;
+                    throw new ArgumentException("指定的数据库表不存在。", "tableName");
                 }
-            }
-            // 只有唯一的INTEGER主键列才是rowid，即标识列
-            if (this.primaryKeyColumns.Count != 1 || !"INTEGER".Equals(GetColumn(this.identityColumn).Type, StringComparison.OrdinalIgnoreCase))
-                this.identityColumn = null;
-            IList<ExpandoObject> fks = null, idxs = null;
-            if (reader.NextResult())
-            {
-                fks = database.LoadObjectList(reader);
-            }
-            if (reader.NextResult())
-            {
-                idxs = database.LoadObjectList(reader);
-            }
-            if (fks == null && idxs == null) return;
-            IList<ExpandoObject> keys = null;
-            if (idxs == null)
-            {
-                ExpandoObject obj = fks[0];
-                if (((IDictionary<string, object>)obj).ContainsKey("index_name"))
-                    return;
-                keys = fks;
-            }
-            else keys = idxs;
-            foreach (ExpandoObject obj in keys)
-            {
-                dynamic fk = obj;
-                if (((string)fk.constraint_type).StartsWith("PRIMARY KEY"))
+                var cols = database.LoadObjectList(reader);
+                foreach (ExpandoObject col in cols)
                 {
-                    string columns = (string)fk.constraint_keys;
-                    foreach (string c in columns.Split(new char[] { ',', ' ' }))
+                    dynamic c = col;
+                    ColumnMap cm = new ColumnMap();
+                    cm.ColumnName = c.name;
+                    cm.Type = c.type;
+                    cm.Nullable = c.notnull == 0 ? "Null" : "Not Null";
+                    this.ColumnMaps.Add(cm);
+                    if (c.pk > 0)
+                        this.primaryKeyColumns.Add(c.name);
+                    if (c.pk == 1)
                     {
-                        if (!string.IsNullOrEmpty(c))
-                            this.primaryKeyColumns.Add(c);
+                        this.identityColumn = c.name;
                     }
                 }
-                if (((string)fk.constraint_type).StartsWith("FOREIGN KEY"))
+                // 只有唯一的INTEGER主键列才是rowid，即标识列
+                if (this.primaryKeyColumns.Count != 1 || !"INTEGER".Equals(GetColumn(this.identityColumn).Type, StringComparison.OrdinalIgnoreCase))
+                    this.identityColumn = null;
+                IList<ExpandoObject> fks = null, idxs = null;
+                if (reader.NextResult())
                 {
-                    this.foreignKeyColumns.Add((string)fk.constraint_keys);
+                    fks = database.LoadObjectList(reader);
+                }
+                if (reader.NextResult())
+                {
+                    idxs = database.LoadObjectList(reader);
+                }
+                if (fks == null && idxs == null) return;
+                IList<ExpandoObject> keys = null;
+                if (idxs == null)
+                {
+                    ExpandoObject obj = fks[0];
+                    if (((IDictionary<string, object>)obj).ContainsKey("index_name"))
+                        return;
+                    keys = fks;
+                }
+                else keys = idxs;
+                foreach (ExpandoObject obj in keys)
+                {
+                    dynamic fk = obj;
+                    if (((string)fk.constraint_type).StartsWith("PRIMARY KEY"))
+                    {
+                        string columns = (string)fk.constraint_keys;
+                        foreach (string c in columns.Split(new char[] { ',', ' ' }))
+                        {
+                            if (!string.IsNullOrEmpty(c))
+                                this.primaryKeyColumns.Add(c);
+                        }
+                    }
+                    if (((string)fk.constraint_type).StartsWith("FOREIGN KEY"))
+                    {
+                        this.foreignKeyColumns.Add((string)fk.constraint_keys);
+                    }
                 }
             }
         }
@@ -267,6 +269,7 @@ namespace Dorteza.MiniAccess.SQLite3
             {
                 throw new NotSupportedException("使用了暂不受支持的命令方式: " + commandType);
             }
+            this.commandType = commandType;
             this.InsertCommand = SqlBuilder.BuildInsertSql(tableName, this.columnMaps);
             this.DeleteByConditionsCommand = SqlBuilder.BuildDeleteByConditionsSql(tableName, this.columnMaps);
             this.SearchCommand = SqlBuilder.BuildSelectByConditionsSql(tableName, this.columnMaps);

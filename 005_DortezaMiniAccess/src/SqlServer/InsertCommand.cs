@@ -115,6 +115,8 @@ namespace Dorteza.MiniAccess.SqlServer
                 case "ntext":
                 case "nchar":
                 case "nvarchar":
+                case "char":
+                case "varchar":
                     return true;
                 case "image":
                 case "binary":
@@ -174,7 +176,7 @@ namespace Dorteza.MiniAccess.SqlServer
                 Dictionary<string, string> dictionary = new Dictionary<string, string>();
 
                 string[] columns = this.columns.Split(',');
-                string[] values = this.values.Split(',');
+                string[] values = System.Text.RegularExpressions.Regex.Split(this.values, ",(?=(?:[^']*'[^']*')*[^']*$)");
 
                 if (columns.Length != values.Length)
                 {
@@ -183,7 +185,7 @@ namespace Dorteza.MiniAccess.SqlServer
 
                 for (int i = 0; i < columns.Length; ++i)
                 {
-                    dictionary.Add(columns[i], values[i]);
+                    dictionary.Add(columns[i].Trim(), values[i].Trim());
                 }
 
                 return dictionary;

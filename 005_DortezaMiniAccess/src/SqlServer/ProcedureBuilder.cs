@@ -199,7 +199,7 @@ namespace Dorteza.MiniAccess.SqlServer
 			procedureText.Append(SqlBuilder.BuildInsertSql(tablename, columnMaps));
 			if (null != identityColumn && "" != identityColumn)
 			{
-				procedureText.Append("SET @" + identityColumn + " = @@Identity\r\n");
+				procedureText.Append("SET @" + string.Join("_", identityColumn.Split(' ')) + " = SCOPE_IDENTITY()\r\n");
 			}
 			return procedureText.ToString();
 		}

@@ -51,7 +51,7 @@ namespace Dorteza.MiniAccess.SqlServer
             {
                 foreach(XmlNode child in node.ChildNodes)
                 {
-                    if (child.NodeType == XmlNodeType.CDATA)
+                    if (child.NodeType == XmlNodeType.CDATA || child.NodeType == XmlNodeType.Text)
                     {
                         this.scriptText = child.InnerText;
                         break;

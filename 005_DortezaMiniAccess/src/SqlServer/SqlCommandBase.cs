@@ -38,7 +38,7 @@ namespace Dorteza.MiniAccess.SqlServer
             string pathFile = Path.Combine(this.sqlCommandFile.CurrentPath, file);
             if(File.Exists(pathFile) == false)
             {
-                return null;
+                throw new FileNotFoundException("找不到文件：" + pathFile, pathFile);
             }
             #endregion
 
@@ -71,7 +71,7 @@ namespace Dorteza.MiniAccess.SqlServer
             string pathFile = Path.Combine(this.sqlCommandFile.CurrentPath, file);
             if (File.Exists(pathFile) == false)
             {
-                return "";
+                throw new FileNotFoundException("找不到文件：" + pathFile, pathFile);
             }
             #endregion
 

@@ -187,6 +187,8 @@ namespace Dorteza.MiniAccess.SqlServer
             param.Value = value == null ? DBNull.Value : value;
             param.Direction = direction;
             param.IsNullable = nullable;
+            param.Precision = precision;
+            param.Scale = scale;
             param.SourceColumn = sourceColumn;
             param.SourceVersion = sourceVersion;
         }
@@ -312,9 +314,8 @@ namespace Dorteza.MiniAccess.SqlServer
             foreach (int num in numList)
             {
                 // Names follow the placeholder number, so {3} becomes @value3. SqlParameter infers
-                // the type from the argument, and a null argument leaves Value null rather than
-                // DBNull.
-                var parameter = new SqlParameter(@"@value" + num, templateArgs[num]);
+                // the type from the argument, and a null argument becomes DBNull, that is SQL NULL.
+                var parameter = new SqlParameter(@"@value" + num, templateArgs[num] ?? DBNull.Value);
                 parameterList.Add(parameter);
             }
         } 

@@ -97,7 +97,7 @@ namespace Dorteza.MiniAccess.SqlServer
                     {
                         pValue = type.GetProperty(columnMap.PropertyName, PropertyFlags).GetValue(t, null);
                     }
-                    catch (AmbiguousMatchException ex)
+                    catch (Exception ex) when (ex is AmbiguousMatchException || ex is NullReferenceException)
                     {
                         throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + columnMap.PropertyName, ex);
                     }
@@ -116,7 +116,7 @@ namespace Dorteza.MiniAccess.SqlServer
                         {
                             type.GetProperty(columnMap.PropertyName, PropertyFlags).SetValue(t, GetDatabase().GetParameterValue(dbCommand, dbCommand.Parameters[j].ParameterName), null);
                         }
-                        catch (AmbiguousMatchException ex)
+                        catch (Exception ex) when (ex is AmbiguousMatchException || ex is NullReferenceException)
                         {
                             throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + columnMap.PropertyName, ex);
                         }
@@ -152,7 +152,7 @@ namespace Dorteza.MiniAccess.SqlServer
                         {
                             pValue = type.GetProperty(columnMap.PropertyName, PropertyFlags).GetValue(t, null);
                         }
-                        catch (AmbiguousMatchException ex)
+                        catch (Exception ex) when (ex is AmbiguousMatchException || ex is NullReferenceException)
                         {
                             throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + columnMap.PropertyName, ex);
                         }
@@ -298,6 +298,8 @@ namespace Dorteza.MiniAccess.SqlServer
                     {
                         throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + columnMap.PropertyName, ex);
                     }
+                    if (prop == null)
+                        throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + columnMap.PropertyName);
                     indexOfColumn = reader.GetOrdinal(columnMap.ColumnName);
                     if (!reader.IsDBNull(indexOfColumn))
                     {

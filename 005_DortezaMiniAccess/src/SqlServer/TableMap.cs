@@ -18,7 +18,7 @@ namespace Dorteza.MiniAccess.SqlServer
             if ((null == database) ||
                 (null == tableName))
             {
-                throw new ArgumentNullException("获取数据表的架构，必须指定有效的数据库对象和表名称。", "database, tableName");
+                throw new ArgumentNullException("database, tableName", "获取数据表的架构，必须指定有效的数据库对象和表名称。");
             }
 
             this.tableName = tableName;
@@ -28,9 +28,9 @@ namespace Dorteza.MiniAccess.SqlServer
 
 		public TableMap(string tableName, Database database, CommandType commandType, bool isDebug, EntityTag entity) : this(tableName, database)
 		{
+            this.SetColumnMapsFromXml(entity.PropertyList);
             this.SetDefaultTableMap(database, commandType, isDebug);
             this.SetTableMapFromXml(entity);
-            this.SetColumnMapsFromXml(entity.PropertyList);
 		}
 
 		public string TableName
@@ -182,97 +182,98 @@ namespace Dorteza.MiniAccess.SqlServer
 		private void SetSchemaFromDb(Database database)
         {
             string commandText = "sp_help [" + this.tableName.Replace("]", "]]") + "]";
-            IDataReader reader = database.ExecuteReader(CommandType.Text, commandText);
-
-            if (null == reader) { throw new ArgumentException("指定的数据库表不存在。", "tableName"); }
-
-            if (!reader.NextResult())
+            using (IDataReader reader = database.ExecuteReader(CommandType.Text, commandText))
             {
-                throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
-            }
+                if (null == reader) { throw new ArgumentException("指定的数据库表不存在。", "tableName"); }
 
-            foreach(dynamic item in database.LoadObjectList(reader)) {
-                dynamic obj = item;
-                ColumnMap cloum = new ColumnMap();
-                cloum.ColumnName = obj.Column_name;
-                cloum.Type = obj.Type;
-                cloum.Computed = obj.Computed;
-                cloum.Length = (int)obj.Length;
-                cloum.Prec = obj.Prec;
-                cloum.Scale = obj.Scale;
-                cloum.Nullable = obj.Nullable;
-                cloum.TrimTrailingBlanks = obj.TrimTrailingBlanks;
-                cloum.FixedLenNullInSource = obj.FixedLenNullInSource;
-                cloum.Collation = obj.Collation;
-                SetColumnTypes(cloum);
-                this.ColumnMaps.Add(cloum);
-            }
-
-            if (!reader.NextResult())
-            {
-                throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
-            }
-
-            reader.Read();
-            dynamic item2 = database.LoadObject(reader);
-            if (((string)item2.Identity) != "No identity column defined.")
-            {
-                this.identityColumn = item2.Identity;
-            }
-            
-            if (!reader.NextResult())
-            {
-                throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
-            }
-
-            if (!reader.NextResult())
-            {
-                throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
-            }
-
-            IList<ExpandoObject> constraints = null, foreignKeys = null;
-            if (reader.NextResult())
-            {
-                constraints = database.LoadObjectList(reader);
-            }
-
-            if (reader.NextResult())
-            {
-                foreignKeys = database.LoadObjectList(reader);
-            }
-
-            if ((constraints == null) &&
-                (foreignKeys == null))
-            {
-                return;
-            }
-
-            IList<ExpandoObject> items = null;
-            if (null == foreignKeys)
-            {
-                if (((IDictionary<string, object>)constraints[0]).ContainsKey("index_name")) { return; }
-                items = constraints;
-            }
-            else
-            {
-                items = foreignKeys;
-            }
-
-            foreach (dynamic item in items) {
-                if (item.constraint_type.StartsWith("PRIMARY KEY"))
+                if (!reader.NextResult())
                 {
-                    string s = item.constraint_keys;
-                    char[] sep = { ',', ' ' };
-                    string[] tmpArr = s.Split(sep);
-                    foreach (string str in tmpArr)
-                    {
-                        if (!string.IsNullOrEmpty(str))
-                            this.primaryKeyColumns.Add(str);
-                    }
+                    throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
                 }
-                if (item.constraint_type.StartsWith("FOREIGN KEY"))
+
+                foreach(dynamic item in database.LoadObjectList(reader)) {
+                    dynamic obj = item;
+                    ColumnMap cloum = new ColumnMap();
+                    cloum.ColumnName = obj.Column_name;
+                    cloum.Type = obj.Type;
+                    cloum.Computed = obj.Computed;
+                    cloum.Length = (int)obj.Length;
+                    cloum.Prec = obj.Prec;
+                    cloum.Scale = obj.Scale;
+                    cloum.Nullable = obj.Nullable;
+                    cloum.TrimTrailingBlanks = obj.TrimTrailingBlanks;
+                    cloum.FixedLenNullInSource = obj.FixedLenNullInSource;
+                    cloum.Collation = obj.Collation;
+                    SetColumnTypes(cloum);
+                    this.ColumnMaps.Add(cloum);
+                }
+
+                if (!reader.NextResult())
                 {
-                    this.foreignKeyColumns.Add(item.constraint_keys);
+                    throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
+                }
+
+                reader.Read();
+                dynamic item2 = database.LoadObject(reader);
+                if (((string)item2.Identity) != "No identity column defined.")
+                {
+                    this.identityColumn = item2.Identity;
+                }
+            
+                if (!reader.NextResult())
+                {
+                    throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
+                }
+
+                if (!reader.NextResult())
+                {
+                    throw new ArgumentException("无法获取指定数据库表的架构。", "tableName");
+                }
+
+                IList<ExpandoObject> constraints = null, foreignKeys = null;
+                if (reader.NextResult())
+                {
+                    constraints = database.LoadObjectList(reader);
+                }
+
+                if (reader.NextResult())
+                {
+                    foreignKeys = database.LoadObjectList(reader);
+                }
+
+                if ((constraints == null) &&
+                    (foreignKeys == null))
+                {
+                    return;
+                }
+
+                IList<ExpandoObject> items = null;
+                if (null == foreignKeys)
+                {
+                    if (((IDictionary<string, object>)constraints[0]).ContainsKey("index_name")) { return; }
+                    items = constraints;
+                }
+                else
+                {
+                    items = foreignKeys;
+                }
+
+                foreach (dynamic item in items) {
+                    if (item.constraint_type.StartsWith("PRIMARY KEY"))
+                    {
+                        string s = item.constraint_keys;
+                        char[] sep = { ',' };
+                        string[] tmpArr = s.Split(sep);
+                        foreach (string str in tmpArr)
+                        {
+                            if (!string.IsNullOrEmpty(str.Trim()))
+                                this.primaryKeyColumns.Add(str.Trim());
+                        }
+                    }
+                    if (item.constraint_type.StartsWith("FOREIGN KEY"))
+                    {
+                        this.foreignKeyColumns.Add(item.constraint_keys);
+                    }
                 }
             }
 		}

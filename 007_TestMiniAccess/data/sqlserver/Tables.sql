@@ -2,6 +2,8 @@ DROP TABLE IF EXISTS Product
 GO
 DROP TABLE IF EXISTS Note
 GO
+DROP TABLE IF EXISTS Ticket
+GO
 CREATE TABLE Product (
     ProductId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Name nvarchar(50) NOT NULL,
@@ -13,5 +15,11 @@ GO
 CREATE TABLE Note (
     Code nvarchar(20) NOT NULL,
     Body ntext NULL
+)
+GO
+CREATE TABLE Ticket (
+    [Ticket Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Title nvarchar(50) NULL,
+    Status nvarchar(20) NULL
 )
 GO

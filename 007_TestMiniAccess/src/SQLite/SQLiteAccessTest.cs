@@ -55,8 +55,10 @@ namespace TestMiniAccess.SQLite
             Assert.AreEqual(3L, loaded.Amount);
 
             loaded.Name = "ink";
+            loaded.Note = "later";
             Assert.AreEqual(1, loaded.Save());
             Assert.AreEqual("ink", Access.FetechEntity<Item>(item.Id).Name);
+            Assert.IsNull(Access.FetechEntity<Item>(item.Id).Note, "the mapping keeps Note out of updates");
 
             loaded.IsDelete = true;
             Assert.AreEqual(1, loaded.Save());
@@ -132,6 +134,7 @@ namespace TestMiniAccess.SQLite
             Assert.AreEqual("herb", label.Code);
             Label loaded = Access.FetechEntity<Label>("herb");
             Assert.AreEqual("kitchen", loaded.Note);
+            loaded.Code = "salt";
             loaded.Code = "spice";
             loaded.Note = "shelf";
             Assert.AreEqual(1, loaded.Save());

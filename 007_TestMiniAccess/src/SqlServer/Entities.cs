@@ -51,6 +51,20 @@ namespace TestMiniAccess.SqlServer
     }
 
     /// <summary>
+    /// Its identity column's name holds a space; the mapping keeps Title out of updates.
+    /// </summary>
+    public class TicketEntity : TrackedEntity<TicketEntity>
+    {
+        int ticketId;
+        string title;
+        string status;
+
+        public int TicketId { get { return ticketId; } set { Set("TicketId", ref ticketId, value); } }
+        public string Title { get { return title; } set { Set("Title", ref title, value); } }
+        public string Status { get { return status; } set { Set("Status", ref status, value); } }
+    }
+
+    /// <summary>
     /// Not in the mapping file.
     /// </summary>
     public class UnmappedEntity : TrackedEntity<UnmappedEntity>

@@ -87,6 +87,33 @@ namespace TestMiniAccess.SqlServer
         }
 
         [TestMethod]
+        public void MappingOverridesShapeTheProcedures()
+        {
+            TicketEntity ticket = new TicketEntity { Title = "first", Status = "open" };
+            Assert.AreEqual(1, ticket.Save());
+            Assert.IsTrue(ticket.TicketId > 0, "the identity comes back");
+            TicketEntity loaded = Access.FetechEntity<TicketEntity>(ticket.TicketId);
+            loaded.Title = "second";
+            loaded.Status = "closed";
+            Assert.AreEqual(1, loaded.Save());
+            loaded = Access.FetechEntity<TicketEntity>(ticket.TicketId);
+            Assert.AreEqual("first", loaded.Title, "the mapping keeps Title out of updates");
+            Assert.AreEqual("closed", loaded.Status);
+        }
+
+        [TestMethod]
+        public void AddParameter_KeepsPrecisionAndScale()
+        {
+            SqlDatabase database = (SqlDatabase)Access.GetDatabase();
+            using (DbCommand command = database.GetSqlStringCommand("SET @total = 12.34"))
+            {
+                database.AddParameter(command, "@total", SqlDbType.Decimal, 0, ParameterDirection.Output, true, 10, 2, "", DataRowVersion.Default, null);
+                database.ExecuteNonQuery(command);
+                Assert.AreEqual(12.34m, database.GetParameterValue(command, "@total"));
+            }
+        }
+
+        [TestMethod]
         public void DebugMapping_RecreatesProcedures()
         {
             ProductEntity product = NewProduct("Debug", 3m);
@@ -175,16 +202,17 @@ namespace TestMiniAccess.SqlServer
             string file = Path.Combine(folder, "commands.xml");
             File.WriteAllText(file, "<dataBase connectionString=\"" + ConnectionString + "\">"
                 + "<delete table=\"Product\">Name='Old'</delete>"
-                + "<insert table=\"Product\" columns=\"ProductId,Name\"><values><text>1000,N'Loaded'</text><update column=\"Picture\" file=\"picture.bin\"/></values></insert>"
+                + "<insert table=\"Product\" columns=\"Name, ProductId\"><values><text>N'Loaded, again', 1000</text><update column=\"Picture\" file=\"picture.bin\"/></values></insert>"
                 + "<script><![CDATA[UPDATE Product SET Price = 7 WHERE ProductId = 1000]]></script>"
+                + "<script>UPDATE Product SET Price = Price + 1 WHERE ProductId = 1000</script>"
                 + "<truncate table=\"Note\"/></dataBase>");
 
             new SqlCommandFile(file).ExecuteCommand();
 
             Assert.IsNull(Access.FindEntity<ProductEntity>("WHERE Name = 'Old'"));
             ProductEntity loaded = Access.FetechEntity<ProductEntity>(1000);
-            Assert.AreEqual("Loaded", loaded.Name);
-            Assert.AreEqual(7m, loaded.Price);
+            Assert.AreEqual("Loaded, again", loaded.Name);
+            Assert.AreEqual(8m, loaded.Price);
             CollectionAssert.AreEqual(new byte[] { 1, 2, 3 }, loaded.Picture);
             Assert.AreEqual(0, DbUtility.GetRecordNumber(Access.GetDatabase(), "Note"));
             loaded.IsDelete = true;
