@@ -42,11 +42,19 @@ namespace TestDorteza
         [ClassInitialize()]
         public static void MyClassInitialize(TestContext testContext)
         {
-            // The tests run in declaration order: AddUsersToRolesTest needs the role before
-            // CreateRoleTest, which then finds it, and RemoveUsersFromRolesTest comes after the
-            // tests that expect demo1 in the role.
             RoleProviderData.LayDown();
             target = (DortezaRoleProvider)Roles.Provider;
+        }
+
+        /// <summary>
+        /// Each test starts with demo1 and demo2 in CreateNewRole, whichever tests ran before it.
+        /// </summary>
+        [TestInitialize()]
+        public void MyTestInitialize()
+        {
+            foreach (string username in new string[] { "demo1", "demo2" })
+                if (!target.IsUserInRole(username, "CreateNewRole"))
+                    target.AddUsersToRoles(new string[] { username }, new string[] { "CreateNewRole" });
         }
 
         /// <summary>
@@ -179,6 +187,7 @@ namespace TestDorteza
             string[] usernames = new string[] { "demo1" }; 
             string[] roleNames = new string[] { "CreateNewRole" }; 
             target.RemoveUsersFromRoles(usernames, roleNames); 
+            Assert.IsFalse(target.IsUserInRole("demo1", "CreateNewRole"));
         }
 
         /// <summary>
