@@ -153,6 +153,8 @@ namespace TestMiniAccess.AccessEntity
             Assert.AreEqual(entity1.RealField, retrieveEntity.RealField);
             Assert.AreEqual(entity1.TableId, retrieveEntity.TableId);
             Assert.AreEqual(entity1.VarBinaryField[3], retrieveEntity.VarBinaryField[3]);
+
+            DataTypeEntity.Delete(entity1.TableId);
         }
 
     }
