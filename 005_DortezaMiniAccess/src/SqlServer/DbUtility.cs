@@ -41,19 +41,21 @@ namespace Dorteza.MiniAccess.SqlServer {
                 // CreateDb.bat is taken from the same directory as the chosen script and gets the
                 // database name as its only argument. WaitForExit keeps the second script from
                 // starting before this one has finished.
-                var createProcess = new System.Diagnostics.Process();
-                createProcess.StartInfo.FileName = Path.Combine(dbProjectPath, "CreateDb.bat");
-                createProcess.StartInfo.Arguments = dbname;
-                createProcess.Start();
-                createProcess.WaitForExit();
+                using (var createProcess = new System.Diagnostics.Process()) {
+                    createProcess.StartInfo.FileName = Path.Combine(dbProjectPath, "CreateDb.bat");
+                    createProcess.StartInfo.Arguments = dbname;
+                    createProcess.Start();
+                    createProcess.WaitForExit();
+                }
             }
 
             // Neither process's exit code is read, so a failing script raises no exception here.
-            var process = new System.Diagnostics.Process();
-            process.StartInfo.FileName = Path.Combine(dbProjectPath, batchFile);
-            process.StartInfo.Arguments = dbname;
-            process.Start();
-            process.WaitForExit();
+            using (var process = new System.Diagnostics.Process()) {
+                process.StartInfo.FileName = Path.Combine(dbProjectPath, batchFile);
+                process.StartInfo.Arguments = dbname;
+                process.Start();
+                process.WaitForExit();
+            }
         }
 
         public static DateTime DbCreateDate(string dbname, string connstr) {
@@ -201,9 +203,10 @@ namespace Dorteza.MiniAccess.SqlServer {
                 foreach (string key in valueDictionary.Keys) {
                     Type type = tableMap.GetColumn(key).SystemType;
                     // Both sides are converted to the column's .NET type and compared as strings,
-                    // so an expected "42" matches a stored int 42. Each mismatch appends a line
-                    // naming the field, the expected value and the actual value.
-                    if (Convert.ChangeType(valueDictionary[key], type).ToString() != Convert.ChangeType(idr[key], type).ToString()) {
+                    // so an expected "42" matches a stored int 42, and null only matches NULL. Each
+                    // mismatch appends a line naming the field, the expected value and the actual value.
+                    Func<object, string> text = v => v == null || v is DBNull ? null : Convert.ChangeType(v, type).ToString();
+                    if (text(valueDictionary[key]) != text(idr[key])) {
                         result += string.Format("\n{0}字段的值应为{1}，实际为{2}", key, valueDictionary[key], idr[key]);
                     }
                 }
