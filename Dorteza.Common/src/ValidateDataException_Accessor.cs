@@ -46,7 +46,7 @@ namespace Dorteza
         #region Methods
 
         [ShadowingAttribute(@"System.Runtime.Serialization.ISerializable.GetObjectData@2")]
-        public void __n495877867eda17e4e59c34c1(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
             Type[] paramTypes = new Type[2];
             object[] paramValues = new object[2];

@@ -210,7 +210,7 @@ namespace Dorteza
         }
         
         [ShadowingAttribute("System.Runtime.Serialization.ISerializable.GetObjectData@2")]
-        public void __n495877867eda17e4e59c34c1(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
             Type[] a = new Type[2];
             object[] b = new object[2];
@@ -253,7 +253,7 @@ namespace Dorteza
         }
         
         [ShadowingAttribute("System.Runtime.Serialization.ISerializable.GetObjectData@2")]
-        public void __n495877867eda17e4e59c34c1(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
             Type[] a = new Type[2];
             object[] b = new object[2];
