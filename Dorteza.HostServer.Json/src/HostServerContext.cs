@@ -1,5 +1,3 @@
-using Dorteza.HostServer;
-
 namespace Dorteza.HostServer.Json
 {
     public class HostServerContext : Dorteza.HostServer.HostServerContext
