@@ -8,7 +8,7 @@ namespace Dorteza.Misc
     public partial class DynamicXmlNodeList_Accessor : BaseShadow, System.Collections.IEnumerable
 {
 
-    #region Firld
+    #region Field
     [ShadowingAttribute(@"_elements")]
     public System.Collections.Generic.List<System.Xml.Linq.XElement> _elements
         {
@@ -22,7 +22,7 @@ namespace Dorteza.Misc
                     v = resultType.GetMethod(@"AttachShadow").Invoke(null, new[] { v });
                 }
 
-                return (System.Collections.Generic.List<System.Xml.Linq.XElement>)((System.Collections.Generic.List<System.Xml.Linq.XElement>)v);
+                return (System.Collections.Generic.List<System.Xml.Linq.XElement>)v;
             }
             set
             {
@@ -136,7 +136,7 @@ paramValues[1]
     public partial class NodeEnumerator : BaseShadow, System.Collections.IEnumerator
 {
 
-        #region Firld
+        #region Field
         [ShadowingAttribute(@"_elementEnumerator")]
         public System.Collections.Generic.IEnumerator<System.Xml.Linq.XElement> _elementEnumerator
         {
@@ -150,7 +150,7 @@ paramValues[1]
                     v = resultType.GetMethod(@"AttachShadow").Invoke(null, new[] { v });
                 }
 
-                return (System.Collections.Generic.IEnumerator<System.Xml.Linq.XElement>)((System.Collections.Generic.IEnumerator<System.Xml.Linq.XElement>)v);
+                return (System.Collections.Generic.IEnumerator<System.Xml.Linq.XElement>)v;
             }
             set
             {

@@ -23,7 +23,7 @@ namespace Dorteza.Misc
                     v = resultType.GetMethod(@"AttachShadow").Invoke(null, new[] { v });
                 }
 
-                return (System.Collections.Generic.Dictionary<string, string>)((System.Collections.Generic.Dictionary<string, string>)v);
+                return (System.Collections.Generic.Dictionary<string, string>)v;
             }
         }
 
