@@ -69,8 +69,6 @@ namespace Dorteza.MiniAccess
             System.Type[] parameterTypes = new System.Type[1];
             object[] args = new object[1];
             parameterTypes[0] = Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.GetTargetType(typeof(T));
-            object[] targetArgs = args;
-            int index = 0;
             object argument;
             if ((((object)(t)) != null)) {
                 object entity = ((object)(t));
@@ -85,7 +83,7 @@ namespace Dorteza.MiniAccess
             else {
                 argument = ((object)(t));
             }
-            targetArgs[index] = argument;
+            args[0] = argument;
             System.Type[] typeArguments = new System.Type[1];
             typeArguments[0] = typeof(T);
             return ((int)(this.m_privateObject.Invoke("InsertEntity", parameterTypes, args, typeArguments)));
@@ -97,8 +95,6 @@ namespace Dorteza.MiniAccess
             object[] args = new object[2];
             parameterTypes[0] = Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.GetTargetType(typeof(T));
             parameterTypes[1] = typeof(object[]);
-            object[] targetArgs = args;
-            int index = 0;
             object argument;
             if ((((object)(t)) != null)) {
                 object entity = ((object)(t));
@@ -113,7 +109,7 @@ namespace Dorteza.MiniAccess
             else {
                 argument = ((object)(t));
             }
-            targetArgs[index] = argument;
+            args[0] = argument;
             args[1] = keys;
             System.Type[] typeArguments = new System.Type[1];
             typeArguments[0] = typeof(T);
@@ -132,7 +128,7 @@ namespace Dorteza.MiniAccess
             typeArguments[0] = typeof(T);
             object result = this.m_privateObject.Invoke("SearchEntities", parameterTypes, args, typeArguments);
             System.Type resultType = typeof(System.Collections.Generic.IList<T>);
-            if ((resultType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)) == true)) {
+            if ((resultType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)))) {
                 System.Reflection.MethodInfo attachMethod = resultType.GetMethod("AttachShadow");
                 object[] attachArgs = new object[1];
                 attachArgs[0] = result;
@@ -147,8 +143,6 @@ namespace Dorteza.MiniAccess
             object[] args = new object[2];
             parameterTypes[0] = Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.GetTargetType(typeof(T));
             parameterTypes[1] = typeof(System.Data.IDataReader);
-            object[] targetArgs = args;
-            int index = 0;
             object argument;
             if ((((object)(t)) != null)) {
                 object entity = ((object)(t));
@@ -163,7 +157,7 @@ namespace Dorteza.MiniAccess
             else {
                 argument = ((object)(t));
             }
-            targetArgs[index] = argument;
+            args[0] = argument;
             args[1] = reader;
             System.Type[] typeArguments = new System.Type[1];
             typeArguments[0] = typeof(T);
@@ -185,7 +179,7 @@ namespace Dorteza.MiniAccess
             get {
                 object result = ((object)(AccessBase_Accessor.m_privateType.GetStaticField("tableMaps")));
                 System.Type resultType = typeof(System.Collections.Generic.IDictionary<string, TableMap>);
-                if ((resultType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)) == true)) {
+                if ((resultType.IsSubclassOf(typeof(Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)))) {
                     System.Reflection.MethodInfo attachMethod = resultType.GetMethod("AttachShadow");
                     object[] attachArgs = new object[1];
                     attachArgs[0] = result;
