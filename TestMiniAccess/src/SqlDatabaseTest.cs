@@ -60,7 +60,7 @@ namespace TestMiniAccess
             // quoted e-mail literal must not be taken as parameters, and names must end at commas
             // and at the closing parenthesis.
             string text = "select @@identity,* from master where id = '1' and type=@type and email = 'someone@mail.example' and type=@type and a<@a and about like @about or animal<=@animal or people > @people country in(@china,@usa,@uk)";
-            string[] params1 = new string[]{
+            string[] expected = new string[]{
                 "@type",
                 "@a",
                 "@about",
@@ -71,17 +71,17 @@ namespace TestMiniAccess
                 "@uk"
             };
 
-            string[] params2 = sqlDatabase.ParseAtParameter(text);
+            string[] actual = sqlDatabase.ParseAtParameter(text);
 
-            Assert.AreEqual(8, params2.Length);
-            Assert.AreEqual(params1[0], params2[0]);
-            Assert.AreEqual(params1[1], params2[1]);
-            Assert.AreEqual(params1[2], params2[2]);
-            Assert.AreEqual(params1[3], params2[3]);
-            Assert.AreEqual(params1[4], params2[4]);
-            Assert.AreEqual(params1[5], params2[5]);
-            Assert.AreEqual(params1[6], params2[6]);
-            Assert.AreEqual(params1[7], params2[7]);
+            Assert.AreEqual(8, actual.Length);
+            Assert.AreEqual(expected[0], actual[0]);
+            Assert.AreEqual(expected[1], actual[1]);
+            Assert.AreEqual(expected[2], actual[2]);
+            Assert.AreEqual(expected[3], actual[3]);
+            Assert.AreEqual(expected[4], actual[4]);
+            Assert.AreEqual(expected[5], actual[5]);
+            Assert.AreEqual(expected[6], actual[6]);
+            Assert.AreEqual(expected[7], actual[7]);
         }
 
         [DeploymentItem("Dorteza.MiniAccess.dll")]
@@ -92,7 +92,7 @@ namespace TestMiniAccess
             // distinct. The expected result lists them in numeric order from {0} to {7}, not in
             // order of appearance.
             string text = "select @@identity,* from master where id = '1' and type={1} and email = 'someone@mail.example' and type={0} and a<{3} and type1 like {2} or type3<={4} or type3 > {5} country in({5},{6},{7})";
-            string[] params1 = new string[]{
+            string[] expected = new string[]{
                 "{0}",
                 "{1}",
                 "{2}",
@@ -103,17 +103,17 @@ namespace TestMiniAccess
                 "{7}"
             };
 
-            string[] params2 = sqlDatabase.ParseFormatStringParameter(text);
+            string[] actual = sqlDatabase.ParseFormatStringParameter(text);
 
-            Assert.AreEqual(8, params2.Length);
-            Assert.AreEqual(params1[0], params2[0]);
-            Assert.AreEqual(params1[1], params2[1]);
-            Assert.AreEqual(params1[2], params2[2]);
-            Assert.AreEqual(params1[3], params2[3]);
-            Assert.AreEqual(params1[4], params2[4]);
-            Assert.AreEqual(params1[5], params2[5]);
-            Assert.AreEqual(params1[6], params2[6]);
-            Assert.AreEqual(params1[7], params2[7]);
+            Assert.AreEqual(8, actual.Length);
+            Assert.AreEqual(expected[0], actual[0]);
+            Assert.AreEqual(expected[1], actual[1]);
+            Assert.AreEqual(expected[2], actual[2]);
+            Assert.AreEqual(expected[3], actual[3]);
+            Assert.AreEqual(expected[4], actual[4]);
+            Assert.AreEqual(expected[5], actual[5]);
+            Assert.AreEqual(expected[6], actual[6]);
+            Assert.AreEqual(expected[7], actual[7]);
         }
     }
 }
