@@ -3,7 +3,7 @@ using System.Security.Principal;
 namespace TestDorteza
 {
     /// <summary>
-    /// 模拟一个IIndentity对象
+    /// 模拟一个IIdentity对象
     /// 主要为PrincipalForTest提供模拟用户身份
     /// </summary>
     public class IdentityForTest : IIdentity

@@ -15,7 +15,7 @@ namespace TestDorteza
     {
         static readonly string[] Formats = { "Clear", "Hashed", "Encrypted" };
 
-        static MembershipProvider P(string format) { return Membership.Providers[format]; }
+        static MembershipProvider Provider(string format) { return Membership.Providers[format]; }
 
         [ClassInitialize]
         public static void LayDownContexts(TestContext context)
@@ -40,7 +40,7 @@ namespace TestDorteza
         static MembershipUser Create(string format, string name, string email = null, object key = null)
         {
             MembershipCreateStatus status;
-            MembershipUser user = P(format).CreateUser(name, "pass#" + name, email ?? name + "@example.com", "colour?", "blue", true, key, out status);
+            MembershipUser user = Provider(format).CreateUser(name, "pass#" + name, email ?? name + "@example.com", "colour?", "blue", true, key, out status);
             Assert.AreEqual(MembershipCreateStatus.Success, status, name);
             return user;
         }
@@ -62,8 +62,8 @@ namespace TestDorteza
                 RegisterUserEntity row = Row(format, "new" + format);
                 Assert.AreEqual(format == "Clear", row.Password == "pass#New" + format, format);
                 Assert.IsNotNull(UserEntity.Fetch(key), format);
-                Assert.IsTrue(P(format).ValidateUser("NEW" + format, "pass#New" + format), format);
-                Assert.IsFalse(P(format).ValidateUser("New" + format, "pass#new" + format), format);
+                Assert.IsTrue(Provider(format).ValidateUser("NEW" + format, "pass#New" + format), format);
+                Assert.IsFalse(Provider(format).ValidateUser("New" + format, "pass#new" + format), format);
             }
         }
 
@@ -72,19 +72,19 @@ namespace TestDorteza
         {
             Create("Clear", "Refuser");
             MembershipCreateStatus status;
-            Assert.IsNull(P("Clear").CreateUser("REFUSER", "pass#1", "other@example.com", null, null, true, null, out status));
+            Assert.IsNull(Provider("Clear").CreateUser("REFUSER", "pass#1", "other@example.com", null, null, true, null, out status));
             Assert.AreEqual(MembershipCreateStatus.DuplicateUserName, status);
-            Assert.IsNull(P("Clear").CreateUser("Refuser2", "pass#1", "other@example.com", null, null, true, 42, out status));
+            Assert.IsNull(Provider("Clear").CreateUser("Refuser2", "pass#1", "other@example.com", null, null, true, 42, out status));
             Assert.AreEqual(MembershipCreateStatus.InvalidProviderUserKey, status);
 
             MembershipValidatePasswordEventHandler refuse = (s, e) => e.Cancel = e.Password == "weak";
-            P("Clear").ValidatingPassword += refuse;
+            Provider("Clear").ValidatingPassword += refuse;
             try
             {
-                Assert.IsNull(P("Clear").CreateUser("Refuser2", "weak", "other@example.com", null, null, true, null, out status));
+                Assert.IsNull(Provider("Clear").CreateUser("Refuser2", "weak", "other@example.com", null, null, true, null, out status));
                 Assert.AreEqual(MembershipCreateStatus.InvalidPassword, status);
             }
-            finally { P("Clear").ValidatingPassword -= refuse; }
+            finally { Provider("Clear").ValidatingPassword -= refuse; }
             Assert.IsNull(Row("Clear", "refuser2"));
         }
 
@@ -93,12 +93,12 @@ namespace TestDorteza
         {
             Create("Clear", "MailA", "shared@example.com");
             MembershipCreateStatus status;
-            Assert.IsNull(P("Clear").CreateUser("MailB", "pass#1", "SHARED@example.com", null, null, true, null, out status));
+            Assert.IsNull(Provider("Clear").CreateUser("MailB", "pass#1", "SHARED@example.com", null, null, true, null, out status));
             Assert.AreEqual(MembershipCreateStatus.DuplicateEmail, status);
 
             Create("Hashed", "MailA", "shared@example.com");
             Create("Hashed", "MailB", "Shared@example.com");
-            Assert.IsNotNull(P("Hashed").CreateUser("NoMail", "pass#1", null, "q", "a", true, null, out status), "an e-mail is optional here");
+            Assert.IsNotNull(Provider("Hashed").CreateUser("NoMail", "pass#1", null, "q", "a", true, null, out status), "an e-mail is optional here");
         }
 
         [TestMethod]
@@ -111,7 +111,7 @@ namespace TestDorteza
             // The key's User row exists and its RegisterUser row too: the second insert fails, and
             // the update of the User row made before it in the same transaction is rolled back.
             Assert.ThrowsException<System.Data.SqlClient.SqlException>(() =>
-                P("Encrypted").CreateUser("Twin2", "pass#1", "twin2@example.com", "q", "a", true, key, out status));
+                Provider("Encrypted").CreateUser("Twin2", "pass#1", "twin2@example.com", "q", "a", true, key, out status));
             Assert.IsNull(Row("Encrypted", "twin2"));
             Assert.AreEqual(new DateTime(2020, 1, 1), UserEntity.Fetch(key).LastActivityDate);
         }
@@ -119,7 +119,7 @@ namespace TestDorteza
         [TestMethod]
         public void ValidateUser_LocksOutAfterConfiguredAttempts_UnlockUser()
         {
-            MembershipProvider p = P("Hashed");
+            MembershipProvider p = Provider("Hashed");
             Create("Hashed", "Locker");
             for (int attempt = 1; attempt < p.MaxInvalidPasswordAttempts; attempt++)
             {
@@ -146,7 +146,7 @@ namespace TestDorteza
         [TestMethod]
         public void ChangePassword_AndQuestionAndAnswer()
         {
-            MembershipProvider p = P("Encrypted");
+            MembershipProvider p = Provider("Encrypted");
             Create("Encrypted", "Changer");
             Assert.IsFalse(p.ChangePassword("Changer", "wrong", "pass#2"));
             Assert.IsTrue(p.ChangePassword("Changer", "pass#Changer", "pass#2"));
@@ -161,10 +161,10 @@ namespace TestDorteza
         public void ResetPassword_WithAndWithoutRequiredAnswer()
         {
             Create("Clear", "Resetter");
-            string password = P("Clear").ResetPassword("Resetter", null);
-            Assert.IsTrue(P("Clear").ValidateUser("Resetter", password));
+            string password = Provider("Clear").ResetPassword("Resetter", null);
+            Assert.IsTrue(Provider("Clear").ValidateUser("Resetter", password));
 
-            MembershipProvider p = P("Hashed");
+            MembershipProvider p = Provider("Hashed");
             Create("Hashed", "Resetter");
             Assert.ThrowsException<System.Configuration.Provider.ProviderException>(() => p.ResetPassword("Resetter", null));
             Assert.ThrowsException<MembershipPasswordException>(() => p.ResetPassword("Resetter", "red"));
@@ -177,11 +177,11 @@ namespace TestDorteza
         public void GetPassword_ClearAndEncrypted_HashedRefuses()
         {
             Create("Clear", "Keeper");
-            Assert.AreEqual("pass#Keeper", P("Clear").GetPassword("Keeper", null));
+            Assert.AreEqual("pass#Keeper", Provider("Clear").GetPassword("Keeper", null));
             Create("Encrypted", "Keeper");
-            Assert.AreEqual("pass#Keeper", P("Encrypted").GetPassword("Keeper", "blue"));
+            Assert.AreEqual("pass#Keeper", Provider("Encrypted").GetPassword("Keeper", "blue"));
             Create("Hashed", "Keeper");
-            Assert.ThrowsException<System.Configuration.Provider.ProviderException>(() => P("Hashed").GetPassword("Keeper", "blue"));
+            Assert.ThrowsException<System.Configuration.Provider.ProviderException>(() => Provider("Hashed").GetPassword("Keeper", "blue"));
         }
 
         static void SetActivity(Guid key, DateTime when)
@@ -199,14 +199,14 @@ namespace TestDorteza
             DateTime old = new DateTime(2020, 1, 1);
             SetActivity(key, old);
             Assert.AreEqual(old, p.GetUser("getter", false).LastActivityDate);
-            Assert.AreEqual("Getter", p.GetUser((object)key, false).UserName);
+            Assert.AreEqual("Getter", p.GetUser(key, false).UserName);
             Assert.AreEqual(old, UserEntity.Fetch(key).LastActivityDate);
 
-            Assert.IsTrue(p.GetUser((object)key, true).LastActivityDate > DateTime.Now.AddMinutes(-1));
+            Assert.IsTrue(p.GetUser(key, true).LastActivityDate > DateTime.Now.AddMinutes(-1));
             SetActivity(key, old);
             Assert.IsTrue(p.GetUser("GETTER", true).LastActivityDate > DateTime.Now.AddMinutes(-1));
             Assert.IsNull(p.GetUser("Nobody", true));
-            Assert.IsNull(p.GetUser((object)Guid.NewGuid(), true));
+            Assert.IsNull(p.GetUser(Guid.NewGuid(), true));
         }
 
         [TestMethod]
@@ -241,9 +241,9 @@ namespace TestDorteza
             RoleProvider roles = Roles.Providers["RuleTests"];
             roles.CreateRole("Owner");
             MembershipCreateStatus status;
-            P("Public").CreateUser("RoleHolder", "demo-password", "holder@example.com", null, null, true, null, out status);
+            Provider("Public").CreateUser("RoleHolder", "demo-password", "holder@example.com", null, null, true, null, out status);
             roles.AddUsersToRoles(new[] { "RoleHolder" }, new[] { "Owner" });
-            Assert.IsTrue(P("Public").DeleteUser("RoleHolder", false));
+            Assert.IsTrue(Provider("Public").DeleteUser("RoleHolder", false));
             Assert.AreEqual(0, roles.GetUsersInRole("Owner").Length);
             Assert.IsFalse(roles.IsUserInRole("RoleHolder", "Owner"));
             Assert.IsTrue(roles.DeleteRole("Owner", true));
@@ -252,7 +252,7 @@ namespace TestDorteza
         [TestMethod]
         public void GetAllUsers_FindUsers_PagedWithTotals()
         {
-            MembershipProvider p = P("Hashed");
+            MembershipProvider p = Provider("Hashed");
             int before, total;
             p.GetAllUsers(0, 1, out before);
             foreach (string name in new[] { "PageA", "PageB", "PageC" }) Create("Hashed", name, name + "@paging.example.com");
@@ -284,7 +284,7 @@ namespace TestDorteza
         [TestMethod]
         public void Settings_ReadFromAccountContextRow()
         {
-            MembershipProvider p = P("Hashed");
+            MembershipProvider p = Provider("Hashed");
             Assert.AreEqual(MembershipPasswordFormat.Hashed, p.PasswordFormat);
             Assert.IsTrue(p.EnablePasswordReset && p.EnablePasswordRetrieval && p.RequiresQuestionAndAnswer);
             Assert.IsFalse(p.RequiresUniqueEmail);
@@ -292,10 +292,10 @@ namespace TestDorteza
             Assert.AreEqual(10, p.PasswordAttemptWindow);
             Assert.AreEqual(6, p.MinRequiredPasswordLength);
             Assert.AreEqual(1, p.MinRequiredNonAlphanumericCharacters);
-            Assert.IsTrue(P("Clear").RequiresUniqueEmail);
-            Assert.IsFalse(P("Clear").RequiresQuestionAndAnswer);
-            Assert.AreEqual(MembershipPasswordFormat.Encrypted, P("Encrypted").PasswordFormat);
-            Assert.AreEqual("TestEncrypted", ((Dorteza.Account.DortezaMembershipProvider)P("Encrypted")).AccountContextCode);
+            Assert.IsTrue(Provider("Clear").RequiresUniqueEmail);
+            Assert.IsFalse(Provider("Clear").RequiresQuestionAndAnswer);
+            Assert.AreEqual(MembershipPasswordFormat.Encrypted, Provider("Encrypted").PasswordFormat);
+            Assert.AreEqual("TestEncrypted", ((Dorteza.Account.DortezaMembershipProvider)Provider("Encrypted")).AccountContextCode);
         }
 
         [TestMethod]
