@@ -51,14 +51,14 @@ namespace Dorteza.Account {
             a[1] = typeof(string);
             b[0] = configValue;
             b[1] = defaultValue;
-            return (string)(global::System.Object)m_privateObject.Invoke("GetConfigValue", a, b);
+            return (string)m_privateObject.Invoke("GetConfigValue", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetAccountContext@0")]
         
         public global::Dorteza.Account.EntityAccess.AccountContextEntity GetAccountContext() {
             global::System.Type[] a = new System.Type[0];
             object[] b = new object[0];
-            return (global::Dorteza.Account.EntityAccess.AccountContextEntity)(global::System.Object)m_privateObject.Invoke("GetAccountContext", a, b);
+            return (global::Dorteza.Account.EntityAccess.AccountContextEntity)m_privateObject.Invoke("GetAccountContext", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ApplicationName")]
         public string ApplicationName {
@@ -66,7 +66,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (string)(global::System.Object)m_privateObject.Invoke("get_ApplicationName", a, b);
+                return (string)m_privateObject.Invoke("get_ApplicationName", a, b);
             }
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("set_ApplicationName@1")]
             set {
@@ -83,7 +83,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (bool)(global::System.Object)m_privateObject.Invoke("get_EnablePasswordReset", a, b);
+                return (bool)m_privateObject.Invoke("get_EnablePasswordReset", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("EnablePasswordRetrieval")]
@@ -92,7 +92,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (bool)(global::System.Object)m_privateObject.Invoke("get_EnablePasswordRetrieval", a, b);
+                return (bool)m_privateObject.Invoke("get_EnablePasswordRetrieval", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("RequiresQuestionAndAnswer")]
@@ -101,7 +101,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (bool)(global::System.Object)m_privateObject.Invoke("get_RequiresQuestionAndAnswer", a, b);
+                return (bool)m_privateObject.Invoke("get_RequiresQuestionAndAnswer", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("RequiresUniqueEmail")]
@@ -110,7 +110,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (bool)(global::System.Object)m_privateObject.Invoke("get_RequiresUniqueEmail", a, b);
+                return (bool)m_privateObject.Invoke("get_RequiresUniqueEmail", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("MaxInvalidPasswordAttempts")]
@@ -119,7 +119,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (int)(global::System.Object)m_privateObject.Invoke("get_MaxInvalidPasswordAttempts", a, b);
+                return (int)m_privateObject.Invoke("get_MaxInvalidPasswordAttempts", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("PasswordAttemptWindow")]
@@ -128,7 +128,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (int)(global::System.Object)m_privateObject.Invoke("get_PasswordAttemptWindow", a, b);
+                return (int)m_privateObject.Invoke("get_PasswordAttemptWindow", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("PasswordFormat")]
@@ -137,7 +137,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (global::System.Web.Security.MembershipPasswordFormat)(global::System.Object)m_privateObject.Invoke("get_PasswordFormat", a, b);
+                return (global::System.Web.Security.MembershipPasswordFormat)m_privateObject.Invoke("get_PasswordFormat", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("MinRequiredNonAlphanumericCharacters")]
@@ -146,7 +146,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (int)(global::System.Object)m_privateObject.Invoke("get_MinRequiredNonAlphanumericCharacters", a, b);
+                return (int)m_privateObject.Invoke("get_MinRequiredNonAlphanumericCharacters", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("MinRequiredPasswordLength")]
@@ -155,7 +155,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (int)(global::System.Object)m_privateObject.Invoke("get_MinRequiredPasswordLength", a, b);
+                return (int)m_privateObject.Invoke("get_MinRequiredPasswordLength", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("PasswordStrengthRegularExpression")]
@@ -164,7 +164,7 @@ namespace Dorteza.Account {
             get {
                 global::System.Type[] a = new System.Type[0];
                 object[] b = new object[0];
-                return (string)(global::System.Object)m_privateObject.Invoke("get_PasswordStrengthRegularExpression", a, b);
+                return (string)m_privateObject.Invoke("get_PasswordStrengthRegularExpression", a, b);
             }
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ChangePassword@3")]
@@ -177,7 +177,7 @@ namespace Dorteza.Account {
             b[0] = username;
             b[1] = oldPwd;
             b[2] = newPwd;
-            return (bool)(global::System.Object)m_privateObject.Invoke("ChangePassword", a, b);
+            return (bool)m_privateObject.Invoke("ChangePassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ChangePasswordQuestionAndAnswer@4")]
         public bool ChangePasswordQuestionAndAnswer(string username, string password, string newPwdQuestion, string newPwdAnswer) {
@@ -191,7 +191,7 @@ namespace Dorteza.Account {
             b[1] = password;
             b[2] = newPwdQuestion;
             b[3] = newPwdAnswer;
-            return (bool)(global::System.Object)m_privateObject.Invoke("ChangePasswordQuestionAndAnswer", a, b);
+            return (bool)m_privateObject.Invoke("ChangePasswordQuestionAndAnswer", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("CreateRegisterUser@7")]
         
@@ -223,13 +223,13 @@ namespace Dorteza.Account {
             a[1] = typeof(bool);
             b[0] = username;
             b[1] = deleteAllRelatedData;
-            return (bool)(global::System.Object)m_privateObject.Invoke("DeleteUser", a, b);
+            return (bool)m_privateObject.Invoke("DeleteUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetNumberOfUsersOnline@0")]
         public int GetNumberOfUsersOnline() {
             global::System.Type[] a = new System.Type[0];
             object[] b = new object[0];
-            return (int)(global::System.Object)m_privateObject.Invoke("GetNumberOfUsersOnline", a, b);
+            return (int)m_privateObject.Invoke("GetNumberOfUsersOnline", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetPassword@2")]
         public string GetPassword(string username, string answer) {
@@ -239,7 +239,7 @@ namespace Dorteza.Account {
             a[1] = typeof(string);
             b[0] = username;
             b[1] = answer;
-            return (string)(global::System.Object)m_privateObject.Invoke("GetPassword", a, b);
+            return (string)m_privateObject.Invoke("GetPassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetUser@2")]
         public MembershipUser GetUser(string username, bool userIsOnline) {
@@ -249,7 +249,7 @@ namespace Dorteza.Account {
             a[1] = typeof(bool);
             b[0] = username;
             b[1] = userIsOnline;
-            return (MembershipUser)(global::System.Object)m_privateObject.Invoke("GetUser", a, b);
+            return (MembershipUser)m_privateObject.Invoke("GetUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetUser@2")]
         public MembershipUser GetUser(object providerUserKey, bool userIsOnline) {
@@ -257,22 +257,19 @@ namespace Dorteza.Account {
             object[] b = new object[2];
             a[0] = typeof(object);
             a[1] = typeof(bool);
-            object[] d = b;
-            int e = 0;
-            object g = providerUserKey;
+            object argument = providerUserKey;
             if (providerUserKey != null) {
-                global::System.Object c = g;
-                global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow f = c as global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow;
-                if ((c is global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)) {
-                    g = f.Target;
+                global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow shadow = providerUserKey as global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow;
+                if ((providerUserKey is global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)) {
+                    argument = shadow.Target;
                 }
                 else {
-                    g = c;
+                    argument = providerUserKey;
                 }
             }
-            d[e] = g;
+            b[0] = argument;
             b[1] = userIsOnline;
-            return (MembershipUser)(global::System.Object)m_privateObject.Invoke("GetUser", a, b);
+            return (MembershipUser)m_privateObject.Invoke("GetUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetMembershipUser@1")]
         
@@ -281,7 +278,7 @@ namespace Dorteza.Account {
             object[] b = new object[1];
             a[0] = typeof(global::Dorteza.Account.EntityAccess.RegisterUserEntity);
             b[0] = rue;
-            return (MembershipUser)(global::System.Object)m_privateObject.Invoke("GetMembershipUser", a, b);
+            return (MembershipUser)m_privateObject.Invoke("GetMembershipUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("UnlockUser@1")]
         public bool UnlockUser(string username) {
@@ -289,7 +286,7 @@ namespace Dorteza.Account {
             object[] b = new object[1];
             a[0] = typeof(string);
             b[0] = username;
-            return (bool)(global::System.Object)m_privateObject.Invoke("UnlockUser", a, b);
+            return (bool)m_privateObject.Invoke("UnlockUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetUserNameByEmail@1")]
         public string GetUserNameByEmail(string email) {
@@ -297,7 +294,7 @@ namespace Dorteza.Account {
             object[] b = new object[1];
             a[0] = typeof(string);
             b[0] = email;
-            return (string)(global::System.Object)m_privateObject.Invoke("GetUserNameByEmail", a, b);
+            return (string)m_privateObject.Invoke("GetUserNameByEmail", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ResetPassword@2")]
         public string ResetPassword(string username, string answer) {
@@ -307,7 +304,7 @@ namespace Dorteza.Account {
             a[1] = typeof(string);
             b[0] = username;
             b[1] = answer;
-            return (string)(global::System.Object)m_privateObject.Invoke("ResetPassword", a, b);
+            return (string)m_privateObject.Invoke("ResetPassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("UpdateUser@1")]
         public void UpdateUser(global::System.Web.Security.MembershipUser user) {
@@ -325,7 +322,7 @@ namespace Dorteza.Account {
             a[1] = typeof(string);
             b[0] = username;
             b[1] = password;
-            return (bool)(global::System.Object)m_privateObject.Invoke("ValidateUser", a, b);
+            return (bool)m_privateObject.Invoke("ValidateUser", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("UpdatePasswordFailureCount@1")]
         
@@ -354,7 +351,7 @@ namespace Dorteza.Account {
             a[1] = typeof(string);
             b[0] = password;
             b[1] = dbpassword;
-            return (bool)(global::System.Object)m_privateObject.Invoke("CheckPassword", a, b);
+            return (bool)m_privateObject.Invoke("CheckPassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("EncodePassword@1")]
         
@@ -363,7 +360,7 @@ namespace Dorteza.Account {
             object[] b = new object[1];
             a[0] = typeof(string);
             b[0] = password;
-            return (string)(global::System.Object)m_privateObject.Invoke("EncodePassword", a, b);
+            return (string)m_privateObject.Invoke("EncodePassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("UnEncodePassword@1")]
         
@@ -372,7 +369,7 @@ namespace Dorteza.Account {
             object[] b = new object[1];
             a[0] = typeof(string);
             b[0] = encodedPassword;
-            return (string)(global::System.Object)m_privateObject.Invoke("UnEncodePassword", a, b);
+            return (string)m_privateObject.Invoke("UnEncodePassword", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("HexToByte@1")]
         
@@ -381,7 +378,7 @@ namespace Dorteza.Account {
             object[] b = new object[1];
             a[0] = typeof(string);
             b[0] = hexString;
-            return (byte[])(global::System.Object)m_privateObject.Invoke("HexToByte", a, b);
+            return (byte[])m_privateObject.Invoke("HexToByte", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetUserByName@1")]
         
@@ -390,7 +387,7 @@ namespace Dorteza.Account {
             object[] b = new object[1];
             a[0] = typeof(string);
             b[0] = username;
-            return (global::Dorteza.Account.EntityAccess.RegisterUserEntity)(global::System.Object)m_privateObject.Invoke("GetUserByName", a, b);
+            return (global::Dorteza.Account.EntityAccess.RegisterUserEntity)m_privateObject.Invoke("GetUserByName", a, b);
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetUserByEmail@1")]
         
@@ -399,7 +396,7 @@ namespace Dorteza.Account {
             object[] b = new object[1];
             a[0] = typeof(string);
             b[0] = email;
-            return (global::Dorteza.Account.EntityAccess.RegisterUserEntity)(global::System.Object)m_privateObject.Invoke("GetUserByEmail", a, b);
+            return (global::Dorteza.Account.EntityAccess.RegisterUserEntity)m_privateObject.Invoke("GetUserByEmail", a, b);
         }
         #endregion
         /// <summary>

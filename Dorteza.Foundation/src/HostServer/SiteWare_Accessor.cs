@@ -6,7 +6,7 @@ namespace Dorteza.HostServer
     [ShadowingAttribute("Dorteza.HostServer.SiteWare")]
     public class SiteWare_Accessor : BaseShadow
     {
-        #region Fu8dMsaDXo3hN0c7W7Zv
+        #region 所替代的成员
         
         static SiteWare_Accessor()
         {
@@ -34,7 +34,7 @@ namespace Dorteza.HostServer
         }
         
         #endregion
-        #region CDC57F7704AC8F7B971941F532B5C09F
+        #region ConnectionString
         [ShadowingAttribute("ConnectionString")]
         public string ConnectionString
         {
@@ -58,7 +58,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region F49C31A189FD7D48D49E3B0675A1F7FD
+        #region ProviderName
         [ShadowingAttribute("ProviderName")]
         public string ProviderName
         {
@@ -82,7 +82,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region FE6FD67A9C4C2259CE88742A37AB8FD3
+        #region StoragePath
         [ShadowingAttribute("StoragePath")]
         public string StoragePath
         {
@@ -97,7 +97,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 56EFD46ACC76B40ED845F561B5295A75
+        #region SiteWareMapPath
         [ShadowingAttribute("SiteWareMapPath@1")]
         public string SiteWareMapPath(string url)
         {
@@ -108,7 +108,7 @@ namespace Dorteza.HostServer
             return ((string)(m_privateObject.Invoke("SiteWareMapPath", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region 3403116D70F96214E7ECE986009A4C54
+        #region Current
         [ShadowingAttribute("Current")]
         public static HostServer.SiteWare Current
         {
@@ -123,7 +123,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 41FC6CB33F360E3F7CB46789B1C2993C
+        #region Site
         [ShadowingAttribute("Site")]
         public HostServer.Site Site
         {
@@ -147,7 +147,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 01B7C92C84AE54A7B426FA699613EFCD
+        #region Ware
         [ShadowingAttribute("Ware")]
         public HostServer.Ware Ware
         {
@@ -171,7 +171,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 25FE29C2A02610C731A30D45DC3CD5B8
+        #region AliasName
         [ShadowingAttribute("AliasName")]
         public string AliasName
         {
@@ -195,7 +195,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region B24CD0EBD77444FF0C4EC3475875A4E2
+        #region AccountContextName
         [ShadowingAttribute("AccountContextName")]
         public string AccountContextName
         {
@@ -219,7 +219,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region FB06CF7E26119C2C8583885F860FF7A0
+        #region SpecialDomain
         [ShadowingAttribute("SpecialDomain")]
         public string SpecialDomain
         {
@@ -243,7 +243,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region FE31D21A341C1A846F1DD76A466D00B3
+        #region CreateDate
         [ShadowingAttribute("CreateDate")]
         public System.DateTime CreateDate
         {
@@ -267,7 +267,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region A51F88015B635C2986766C474AAA9DD8
+        #region WareFolder
         [ShadowingAttribute("WareFolder")]
         public string WareFolder
         {
@@ -291,7 +291,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 10F9D3AA02D18DB82642D79C38E47922
+        #region AccountContextCode
         [ShadowingAttribute("AccountContextCode")]
         public string AccountContextCode
         {
@@ -315,7 +315,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region F4F8556CF4F6E0B55225F49A76C0E9AC
+        #region RoleCategory
         [ShadowingAttribute("RoleCategory")]
         public string RoleCategory
         {
@@ -339,7 +339,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 88DB2D0D60ADC06B97CC2D9DC29F312C
+        #region Allow
         [ShadowingAttribute("Allow")]
         public bool Allow
         {
@@ -363,7 +363,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 260361147A3301984E9FFA872301C82B
+        #region connectionString
         [ShadowingAttribute("connectionString")]
         public string connectionString
         {
@@ -377,7 +377,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 7C165CE59B270E9F576727921F60225F
+        #region providerName
         [ShadowingAttribute("providerName")]
         public string providerName
         {

@@ -6,7 +6,7 @@ namespace Dorteza.HostServer
     [ShadowingAttribute("Dorteza.HostServer.Site")]
     public class Site_Accessor : BaseShadow
     {
-        #region Fu8dMsaDXo3hN0c7W7Zv
+        #region 所替代的成员
         
         static Site_Accessor()
         {
@@ -34,7 +34,7 @@ namespace Dorteza.HostServer
         }
         
         #endregion
-        #region 5D3E3B9368555231A8138040BCC7878B
+        #region SiteGuid
         [ShadowingAttribute("SiteGuid")]
         public Guid SiteGuid
         {
@@ -58,7 +58,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region DA92D04280B8F42C24DA3B1C93F5C11F
+        #region SiteCode
         [ShadowingAttribute("SiteCode")]
         public string SiteCode
         {
@@ -82,7 +82,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 1B1C86BF48F9FCB570FA5C2536A1970D
+        #region Title
         [ShadowingAttribute("Title")]
         public string Title
         {
@@ -106,7 +106,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 384145F87478227EDFFB44CA2F5DAB3F
+        #region OwnerGuid
         [ShadowingAttribute("OwnerGuid")]
         public Guid OwnerGuid
         {
@@ -130,7 +130,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region A7091AC1FF7BF66116D16DF1B8755A7A
+        #region UserLevel
         [ShadowingAttribute("UserLevel")]
         public string UserLevel
         {
@@ -154,7 +154,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 1550CC39C53C217C0EBB93DEFD71BF73
+        #region CreateDate
         [ShadowingAttribute("CreateDate")]
         public System.DateTime CreateDate
         {
@@ -178,7 +178,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region ED7A58FFD3C53822AEA153FC62334860
+        #region ConnectionString
         [ShadowingAttribute("ConnectionString")]
         public string ConnectionString
         {
@@ -202,7 +202,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region B2EDC44F54C2079E943BB56A34A43E30
+        #region ProviderName
         [ShadowingAttribute("ProviderName")]
         public string ProviderName
         {
@@ -226,7 +226,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region 565BF64B6302DAF9B9FC51BAC31D0470
+        #region StorageLocation
         [ShadowingAttribute("StorageLocation")]
         public string StorageLocation
         {
@@ -250,7 +250,7 @@ namespace Dorteza.HostServer
             }
         }
         #endregion
-        #region FBEC37221C04600E71DD8545CA84E043
+        #region Domain
         [ShadowingAttribute("Domain")]
         public string Domain
         {

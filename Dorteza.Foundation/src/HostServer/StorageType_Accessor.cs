@@ -28,7 +28,7 @@ namespace Dorteza.HostServer {
         public static global::System.Collections.Generic.Dictionary<string, string> GetMap() {
             global::System.Type[] a = new System.Type[0];
             object[] b = new object[0];
-            return (global::System.Collections.Generic.Dictionary<string, string>)(global::System.Object)m_privateType.InvokeStatic("GetMap", a, b);
+            return (global::System.Collections.Generic.Dictionary<string, string>)m_privateType.InvokeStatic("GetMap", a, b);
         }
         #endregion
         /// <summary>

@@ -8,7 +8,7 @@ namespace Dorteza.Setting
     [ShadowingAttribute("Dorteza.Setting.OptionData")]
     public class OptionData_Accessor : BaseShadow
     {
-        #region Fu8dMsaDXo3hN0c7W7Zv
+        #region 所替代的成员
         
         static OptionData_Accessor()
         {
@@ -36,7 +36,7 @@ namespace Dorteza.Setting
         }
         
         #endregion
-        #region 27801C07E3A205A56F7E81A315209464
+        #region SetProperty
         [ShadowingAttribute("SetProperty@2")]
         public void SetProperty<T>(string property, T value)
         {
@@ -51,7 +51,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("SetProperty", privateMethodTypeArray, privateMethodParameterArray, privateMethodGenericArray);
         }
         #endregion
-        #region 7EE63078956D4BE04049E4E1DAD61BD5
+        #region GetInitialValue
         [ShadowingAttribute("GetInitialValue@1")]
         public static OptionData GetInitialValue(string optionName)
         {
@@ -62,7 +62,7 @@ namespace Dorteza.Setting
             return ((OptionData)(m_privateType.InvokeStatic("GetInitialValue", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region 571B12ADE91F9DA7DE20BA8AE8B50E8C
+        #region FetchSystem
         [ShadowingAttribute("FetchSystem@0")]
         public OptionData FetchSystem()
         {
@@ -73,7 +73,7 @@ namespace Dorteza.Setting
             return ((OptionData)(m_privateObject.Invoke("FetchSystem", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region 0CF15E565211E127EE8331BB3E5E157E
+        #region Fetch()
         [ShadowingAttribute("Fetch@0")]
         public OptionData Fetch()
         {
@@ -84,7 +84,7 @@ namespace Dorteza.Setting
             return ((OptionData)(m_privateObject.Invoke("Fetch", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region 43115265FF094A8073441E8BBE9643A7
+        #region Fetch(Guid)
         [ShadowingAttribute("Fetch@1")]
         public OptionData Fetch(Guid userGuid)
         {
@@ -95,7 +95,7 @@ namespace Dorteza.Setting
             return ((OptionData)(m_privateObject.Invoke("Fetch", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region 556545DE90B0CC7D824F3D018E8C8A4E
+        #region CurrentOption()
         [ShadowingAttribute("CurrentOption@0")]
         public OptionData CurrentOption()
         {
@@ -106,7 +106,7 @@ namespace Dorteza.Setting
             return ((OptionData)(m_privateObject.Invoke("CurrentOption", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region 685DCCC6E783808F14BE9F4E824E6340
+        #region CurrentOption(Guid)
         [ShadowingAttribute("CurrentOption@1")]
         public OptionData CurrentOption(Guid userGuid)
         {
@@ -117,7 +117,7 @@ namespace Dorteza.Setting
             return ((OptionData)(m_privateObject.Invoke("CurrentOption", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region 5DEB603091B909F5E0BADE69FE7D02D7
+        #region ResetSystem
         [ShadowingAttribute("ResetSystem@0")]
         public void ResetSystem()
         {
@@ -128,7 +128,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("ResetSystem", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region 4656E4D36C1F3A31D1C76F7CA0BB7E7C
+        #region Reset()
         [ShadowingAttribute("Reset@0")]
         public void Reset()
         {
@@ -139,7 +139,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("Reset", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region 4DBEE4C8F4B5DA6946FF4D6B1C083DCE
+        #region Reset(Guid)
         [ShadowingAttribute("Reset@1")]
         public void Reset(Guid userGuid)
         {
@@ -150,7 +150,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("Reset", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region 6AD36A29B7754D0B32DA5C4BECC10139
+        #region Delete()
         [ShadowingAttribute("Delete@0")]
         public void Delete()
         {
@@ -161,7 +161,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("Delete", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region 1E2BAF8027E956CF64318EAA6BB555F0
+        #region Delete(Guid)
         [ShadowingAttribute("Delete@1")]
         public void Delete(Guid userGuid)
         {
@@ -172,7 +172,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("Delete", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region 6801DEA0248DBCC64E8E33EB8729AAA0
+        #region SaveSystem
         [ShadowingAttribute("SaveSystem@0")]
         public void SaveSystem()
         {
@@ -183,7 +183,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("SaveSystem", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region 80D3A25F2203AA2A301FC276B8873DE2
+        #region Save()
         [ShadowingAttribute("Save@0")]
         public void Save()
         {
@@ -194,7 +194,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("Save", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region 2129C0AB9CEDE40178E46336615F9A96
+        #region Save(Guid)
         [ShadowingAttribute("Save@1")]
         public void Save(Guid userGuid)
         {
@@ -205,7 +205,7 @@ namespace Dorteza.Setting
             m_privateObject.Invoke("Save", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region ED8090FA446AF576C6B2E63DE6ADB4ED
+        #region Write(OptionData)
         [ShadowingAttribute("Write@1")]
         public static void Write(OptionData option)
         {
@@ -216,7 +216,7 @@ namespace Dorteza.Setting
             m_privateType.InvokeStatic("Write", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region B72A6BCC43336FB8DA602E30A2ADE194
+        #region Write(OptionData, Guid)
         [ShadowingAttribute("Write@2")]
         public static void Write(OptionData option, Guid userGuid)
         {
@@ -229,18 +229,18 @@ namespace Dorteza.Setting
             m_privateType.InvokeStatic("Write", privateMethodTypeArray, privateMethodParameterArray);
         }
         #endregion
-        #region E744453CE25AF55008E436A84124A734
+        #region GetOptionBytes
         [ShadowingAttribute("GetOptionBytes@1")]
         public static byte[] GetOptionBytes(object option)
         {
             Type[] privateMethodTypeArray = new Type[] {
                     typeof(object)};
             object[] privateMethodParameterArray = new object[] {
-                    (option is BaseShadow ? ((BaseShadow)((object)option)).Target : option)};
+                    (option is BaseShadow ? ((BaseShadow)option).Target : option)};
             return ((byte[])(m_privateType.InvokeStatic("GetOptionBytes", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region 9E9A061F15B7A1D2B870352C3413B986
+        #region GetOptionObject
         [ShadowingAttribute("GetOptionObject@1")]
         public static OptionData GetOptionObject(byte[] bytes)
         {
@@ -251,7 +251,7 @@ namespace Dorteza.Setting
             return ((OptionData)(m_privateType.InvokeStatic("GetOptionObject", privateMethodTypeArray, privateMethodParameterArray)));
         }
         #endregion
-        #region EA74532232667CE8954A001CD0DC469D
+        #region dict
         [ShadowingAttribute("dict")]
         public System.Collections.Generic.Dictionary<string, object> dict
         {
@@ -265,7 +265,7 @@ namespace Dorteza.Setting
             }
         }
         #endregion
-        #region 5D9F5CE867E34B537C9FAF24A580BF05
+        #region optionName
         [ShadowingAttribute("optionName")]
         public string optionName
         {
