@@ -19,7 +19,7 @@ namespace Dorteza.MiniAccess
     {
         string columnName;
 
-        #region [Commond Column Field]
+        #region [Common Column Field]
         string typeName;
         string declareType;
         DbType dbType;

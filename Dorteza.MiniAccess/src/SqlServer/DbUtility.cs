@@ -15,7 +15,7 @@ using Dorteza.MiniAccess.OrMap;
 
 namespace Dorteza.MiniAccess.SqlServer {
     public class DbUtility {
-        #region ds
+        #region Database utilities
         /// <summary>
         /// 运行项目数据库脚本目录中的批处理文件；如果数据库不存在，先运行CreateDb.bat创建数据库。
         /// </summary>

@@ -14,7 +14,7 @@ using Dorteza.MiniAccess.OrMap;
 // 备注：为构造函数新生成的SQL语句加入在末尾加一个回车换行的模式
 namespace Dorteza.MiniAccess.SqlServer {
     public class SqlBuilder {
-        #region s
+        #region Statement builders
         /// <summary>
         /// 根据TableMap类提供的表的ORM信息，产生一条Insert语句。
         /// </summary>
