@@ -31,15 +31,15 @@ namespace Dorteza.MiniAccess.SQLite3
 			OrMapFile orMapFile=new OrMapFile(assembly, AccessType, providerName);
 			isDebug=orMapFile.IsDebug;
 			Database db=GetDatabase();
-			string assemblyName;
+			string entityTypeFullName;
 			TableMap tableMap;
 
-			foreach(EntityTag et in orMapFile.EntityTagList)
+			foreach(EntityTag entityTag in orMapFile.EntityTagList)
 			{//创建TableMap对象
-				assemblyName=orMapFile.EntityNamespace+"."+et.Name;
-				tableMap=new TableMap(et.Table, db, CommandType.Text,
-					isDebug, et);
-				tableMaps.Add(assemblyName, tableMap);
+				entityTypeFullName=orMapFile.EntityNamespace+"."+entityTag.Name;
+				tableMap=new TableMap(entityTag.Table, db, CommandType.Text,
+					isDebug, entityTag);
+				tableMaps.Add(entityTypeFullName, tableMap);
 			}
 
 			/////如果是调试模式，则构建映射对象的存储过程
@@ -150,29 +150,25 @@ namespace Dorteza.MiniAccess.SQLite3
 			using(DbCommand dbCmd=GetDatabase().GetStoredProcCommand(tableMap.InsertCommand))
 			{
 				GetDatabase().DiscoverParameters(dbCmd);
-				int i=0;
-				int parameterIndex;
+				int parameterIndex=0;
 				object value;
-				ColumnMap cm;
 				#region 为参数赋值
-				foreach(ColumnMap cMap in tableMap.ColumnMaps)
+				foreach(ColumnMap columnMap in tableMap.ColumnMaps)
 				{
-					cm=cMap;
-					if(!cm.IsInsert) continue;	//插入命令只有插入列的参数，没有返回值参数
-					parameterIndex=i;
+					if(!columnMap.IsInsert) continue;	//插入命令只有插入列的参数，没有返回值参数
 					try
 					{
-						value=type.GetProperty(cm.PropertyName, BindingFlags.NonPublic|BindingFlags.Public|BindingFlags.Instance).GetValue(t, null);
+						value=type.GetProperty(columnMap.PropertyName, BindingFlags.NonPublic|BindingFlags.Public|BindingFlags.Instance).GetValue(t, null);
 					}
 					catch(Exception e) when (e is AmbiguousMatchException || e is NullReferenceException)
 					{
-						throw new OrMapException("实体"+type.FullName+"中没有找到指定的属性："+cm.PropertyName, e);
+						throw new OrMapException("实体"+type.FullName+"中没有找到指定的属性："+columnMap.PropertyName, e);
 					}
 					if(null==value)
 						dbCmd.Parameters[parameterIndex].Value=DBNull.Value;
 					else
 						dbCmd.Parameters[parameterIndex].Value=value;
-					++i;
+					++parameterIndex;
 				}
 				#endregion
 
@@ -181,21 +177,20 @@ namespace Dorteza.MiniAccess.SQLite3
 					value=reader.Read()?reader.GetValue(0):null; result=reader.RecordsAffected;
 				}
 #region 获取新添加记录的标识列的值
-				foreach(ColumnMap cmp in tableMap.ColumnMaps)
+				foreach(ColumnMap columnMap in tableMap.ColumnMaps)
 				{
-					cm=cmp;
-					if(tableMap.IsIdentity(cm.ColumnName))
+					if(tableMap.IsIdentity(columnMap.ColumnName))
 					{
 						#region 设置实体的属性值
 						try
 						{
-							type.GetProperty(cm.PropertyName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(t,
+							type.GetProperty(columnMap.PropertyName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(t,
 								value,
 								null);
 						}
 						catch (Exception e) when (e is AmbiguousMatchException || e is NullReferenceException)
 						{
-							throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + cm.PropertyName, e);
+							throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + columnMap.PropertyName, e);
 						} 
 						#endregion
 					}
@@ -227,21 +222,18 @@ namespace Dorteza.MiniAccess.SQLite3
 			{
 				GetDatabase().DiscoverParameters(dbCmd);
 				int parameterIndex=0;	//SQLite命令没有返回值参数
-				ColumnMap cm;
-
-				foreach(ColumnMap cmp in tableMap.ColumnMaps)
+				foreach(ColumnMap columnMap in tableMap.ColumnMaps)
 				{
-					cm=cmp;
-					if(cm.IsUpdate)
+					if(columnMap.IsUpdate)
 					{
 						object value;
 						try
 						{
-                            value = type.GetProperty(cm.PropertyName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(t, null);
+                            value = type.GetProperty(columnMap.PropertyName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(t, null);
                         }
                         catch (Exception e) when (e is AmbiguousMatchException || e is NullReferenceException)
 						{
-                            throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + cm.PropertyName, e);
+                            throw new OrMapException("实体" + type.FullName + "中没有找到指定的属性：" + columnMap.PropertyName, e);
                         }
                         if (null == value)
                             dbCmd.Parameters[parameterIndex].Value = DBNull.Value;
@@ -251,9 +243,8 @@ namespace Dorteza.MiniAccess.SQLite3
 					}
 				}
 				int i=0;
-				foreach(ColumnMap cmp in tableMap.PrimaryKeyMaps)
+				foreach(ColumnMap columnMap in tableMap.PrimaryKeyMaps)
 				{
-					cm=cmp;
 					dbCmd.Parameters[parameterIndex].Value=keys[i];
 					++i;
 					++parameterIndex;
@@ -465,8 +456,8 @@ namespace Dorteza.MiniAccess.SQLite3
 		/// <returns>返回影响的行数</returns>
 		public int ExecuteNonQuery(string commandText, DbParameter[] parameters)
 		{
-			Database dp=GetDatabase();
-			using(DbCommand cmd=dp.GetSqlStringCommand(commandText))
+			Database database=GetDatabase();
+			using(DbCommand cmd=database.GetSqlStringCommand(commandText))
 			{
 				if(parameters!=null)
 				{
@@ -476,7 +467,7 @@ namespace Dorteza.MiniAccess.SQLite3
 					}
 				}
 
-				return dp.ExecuteNonQuery(cmd);
+				return database.ExecuteNonQuery(cmd);
 			}
 		}
 		/// <summary>
@@ -487,8 +478,8 @@ namespace Dorteza.MiniAccess.SQLite3
 		/// <returns></returns>
 		public object ExecuteScalar(string commandText, DbParameter[] parameters)
 		{
-			Database dp=GetDatabase();
-			using(DbCommand cmd=dp.GetSqlStringCommand(commandText))
+			Database database=GetDatabase();
+			using(DbCommand cmd=database.GetSqlStringCommand(commandText))
 			{
 				if(parameters!=null)
 				{
@@ -498,13 +489,13 @@ namespace Dorteza.MiniAccess.SQLite3
 					}
 				}
 
-				return dp.ExecuteScalar(cmd);
+				return database.ExecuteScalar(cmd);
 			}
 		}
 		public IDataReader ExecuteReader(string commandText, DbParameter[] parameters)
 		{
-			Database dp=GetDatabase();
-			using(DbCommand cmd=dp.GetSqlStringCommand(commandText))
+			Database database=GetDatabase();
+			using(DbCommand cmd=database.GetSqlStringCommand(commandText))
 			{
 				if(parameters!=null)
 				{
@@ -513,7 +504,7 @@ namespace Dorteza.MiniAccess.SQLite3
 						cmd.Parameters.Add(parameter);
 					}
 				}
-				return dp.ExecuteReader(cmd);
+				return database.ExecuteReader(cmd);
 			}
 		}
 		public object ExecuteScalar(string storedProcedureName, params object[] parameterValues)
@@ -538,8 +529,8 @@ namespace Dorteza.MiniAccess.SQLite3
 		[Obsolete]
 		public ExpandoObject FetchObject(string commandText, DbParameter[] parameters)
 		{
-			Database dp=GetDatabase();
-			using(DbCommand cmd=dp.GetSqlStringCommand(commandText))
+			Database database=GetDatabase();
+			using(DbCommand cmd=database.GetSqlStringCommand(commandText))
 			{
 				if(parameters!=null)
 				{
@@ -549,10 +540,10 @@ namespace Dorteza.MiniAccess.SQLite3
 					}
 				}
 
-				using(IDataReader reader=dp.ExecuteReader(cmd))
+				using(IDataReader reader=database.ExecuteReader(cmd))
 				{
 					if(reader.Read())
-						return dp.LoadObject(reader);
+						return database.LoadObject(reader);
 				}
 				return null;
 			}
@@ -576,8 +567,8 @@ namespace Dorteza.MiniAccess.SQLite3
 		[Obsolete]
 		public IList<ExpandoObject> FetchObjectList(string commandText, DbParameter[] parameters)
 		{
-			Database dp=GetDatabase();
-			using(DbCommand cmd=dp.GetSqlStringCommand(commandText))
+			Database database=GetDatabase();
+			using(DbCommand cmd=database.GetSqlStringCommand(commandText))
 			{
 				if(parameters!=null)
 				{
@@ -587,9 +578,9 @@ namespace Dorteza.MiniAccess.SQLite3
 					}
 				}
 
-				using(IDataReader reader=dp.ExecuteReader(cmd))
+				using(IDataReader reader=database.ExecuteReader(cmd))
 				{
-					return dp.LoadObjectList(reader);
+					return database.LoadObjectList(reader);
 				}
 			}
 		}

@@ -54,10 +54,9 @@ namespace Dorteza.MiniAccess.SQLite3
 			System.Text.RegularExpressions.MatchCollection matches = System.Text.RegularExpressions.Regex.Matches(conditionTemplate, "\\{\\d+\\}",
 				System.Text.RegularExpressions.RegexOptions.Multiline);
 			numList = new List<int>();
-			int num;
 			foreach (System.Text.RegularExpressions.Match match in matches)
 			{
-				num = int.Parse(System.Text.RegularExpressions.Regex.Match(match.Value, "\\d+", System.Text.RegularExpressions.RegexOptions.Multiline).Value);
+				int num = int.Parse(System.Text.RegularExpressions.Regex.Match(match.Value, "\\d+", System.Text.RegularExpressions.RegexOptions.Multiline).Value);
 				if (!(num < templateArgs.Length))
 				{
 					throw new Exception("格式错误或参数数量不对称");
@@ -71,9 +70,8 @@ namespace Dorteza.MiniAccess.SQLite3
 
 			parameterList = new List<DbParameter>();
 			DbParameter dbParameter;
-			foreach (int parameterNum in numList)
+			foreach (int num in numList)
 			{
-				num=parameterNum;
 				dbParameter = new SQLiteParameter("@value" + num, templateArgs[num]);
 				parameterList.Add(dbParameter);
 			}

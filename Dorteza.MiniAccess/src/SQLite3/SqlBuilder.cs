@@ -18,26 +18,26 @@ namespace Dorteza.MiniAccess.SQLite3
             StringBuilder builder = new StringBuilder();
             builder.Append("INSERT INTO [" + tableName + "] (\r\n");
 
-            bool isFirstColum = true;
+            bool isFirstColumn = true;
             foreach (ColumnMap columnMap in columnMaps)
             {
                 if(columnMap.IsInsert)
                 {
-                    if (!isFirstColum) builder.Append(",\r\n");
+                    if (!isFirstColumn) builder.Append(",\r\n");
                     builder.Append("\t" + ColumnNameString(columnMap.ColumnName));
-                    if (isFirstColum) isFirstColum = false;
+                    if (isFirstColumn) isFirstColumn = false;
                 }
             }
             builder.Append("\r\n)\r\nVALUES\r\n(\r\n");
 
-            isFirstColum = true;
+            isFirstColumn = true;
             foreach (ColumnMap columnMap in columnMaps)
             {
                 if(columnMap.IsInsert)
                 {
-                    if (!isFirstColum) builder.Append(",\r\n");
+                    if (!isFirstColumn) builder.Append(",\r\n");
                     builder.Append("\t" + ParameterString(columnMap.ColumnName));
-                    if (isFirstColum) isFirstColum = false;
+                    if (isFirstColumn) isFirstColumn = false;
                 }
             }
             builder.Append("\r\n);\r\nSELECT last_insert_rowid()\r\n");
@@ -218,15 +218,7 @@ namespace Dorteza.MiniAccess.SQLite3
         /// <returns></returns>
         static private string ParameterString(string column, string prefix)
         {
-            string returnValue; 
-
-            returnValue = "@";
-
-            returnValue += prefix;
-
-            returnValue += String.Join("_", column.Split(' '));
-
-            return returnValue;
+            return "@" + prefix + String.Join("_", column.Split(' '));
         }
         static private string ParameterString(string column)
         {

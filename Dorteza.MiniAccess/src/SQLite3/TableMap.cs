@@ -148,15 +148,15 @@ namespace Dorteza.MiniAccess.SQLite3
         {
             get
             {
-                IList<ColumnMap> pcs = new List<ColumnMap>();
+                IList<ColumnMap> collection = new List<ColumnMap>();
                 foreach (ColumnMap cm in this.columnMaps)
                 {
                     if (cm.ColumnMapType == ColumnMapType.PrimaryKeyMap)
                     {
-                        pcs.Add(cm);
+                        collection.Add(cm);
                     }
                 }
-                return pcs;
+                return collection;
             }
         }
 
@@ -164,15 +164,15 @@ namespace Dorteza.MiniAccess.SQLite3
         {
             get
             {
-                IList<ColumnMap> pcs = new List<ColumnMap>();
+                IList<ColumnMap> collection = new List<ColumnMap>();
                 foreach (ColumnMap cm in this.columnMaps)
                 {
                     if (this.IsPrimaryKey(cm.ColumnName))
                     {
-                        pcs.Add(cm);
+                        collection.Add(cm);
                     }
                 }
-                return pcs;
+                return collection;
             }
         }
 
@@ -180,15 +180,15 @@ namespace Dorteza.MiniAccess.SQLite3
         {
             get
             {
-                IList<ColumnMap> pcs = new List<ColumnMap>();
+                IList<ColumnMap> collection = new List<ColumnMap>();
                 foreach (ColumnMap cm in this.columnMaps)
                 {
                     if (this.IsForeignKey(cm.ColumnName))
                     {
-                        pcs.Add(cm);
+                        collection.Add(cm);
                     }
                 }
-                return pcs;
+                return collection;
             }
         }
         #endregion
@@ -203,19 +203,18 @@ namespace Dorteza.MiniAccess.SQLite3
                     throw new ArgumentException("指定的数据库表不存在。", "tableName");
                 }
                 var cols = database.LoadObjectList(reader);
-                foreach (ExpandoObject col in cols)
+                foreach (dynamic column in cols)
                 {
-                    dynamic c = col;
-                    ColumnMap cm = new ColumnMap();
-                    cm.ColumnName = c.name;
-                    cm.Type = c.type;
-                    cm.Nullable = c.notnull == 0 ? "Null" : "Not Null";
-                    this.ColumnMaps.Add(cm);
-                    if (c.pk > 0)
-                        this.primaryKeyColumns.Add(c.name);
-                    if (c.pk == 1)
+                    ColumnMap columnMap = new ColumnMap();
+                    columnMap.ColumnName = column.name;
+                    columnMap.Type = column.type;
+                    columnMap.Nullable = column.notnull == 0 ? "Null" : "Not Null";
+                    this.ColumnMaps.Add(columnMap);
+                    if (column.pk > 0)
+                        this.primaryKeyColumns.Add(column.name);
+                    if (column.pk == 1)
                     {
-                        this.identityColumn = c.name;
+                        this.identityColumn = column.name;
                     }
                 }
                 // 只有唯一的INTEGER主键列才是rowid，即标识列
@@ -240,21 +239,20 @@ namespace Dorteza.MiniAccess.SQLite3
                     keys = fks;
                 }
                 else keys = idxs;
-                foreach (ExpandoObject obj in keys)
+                foreach (dynamic constraint in keys)
                 {
-                    dynamic fk = obj;
-                    if (((string)fk.constraint_type).StartsWith("PRIMARY KEY"))
+                    if (((string)constraint.constraint_type).StartsWith("PRIMARY KEY"))
                     {
-                        string columns = (string)fk.constraint_keys;
-                        foreach (string c in columns.Split(new char[] { ',', ' ' }))
+                        string columns = constraint.constraint_keys;
+                        foreach (string key in columns.Split(new char[] { ',', ' ' }))
                         {
-                            if (!string.IsNullOrEmpty(c))
-                                this.primaryKeyColumns.Add(c);
+                            if (!string.IsNullOrEmpty(key))
+                                this.primaryKeyColumns.Add(key);
                         }
                     }
-                    if (((string)fk.constraint_type).StartsWith("FOREIGN KEY"))
+                    if (((string)constraint.constraint_type).StartsWith("FOREIGN KEY"))
                     {
-                        this.foreignKeyColumns.Add((string)fk.constraint_keys);
+                        this.foreignKeyColumns.Add((string)constraint.constraint_keys);
                     }
                 }
             }

@@ -61,7 +61,7 @@ namespace Dorteza.MiniAccess.SqlServer {
         public static DateTime DbCreateDate(string dbname, string connstr) {
             string createDate = null;
             SqlConnection connection = null;
-            SqlDataReader datereader = null;
+            SqlDataReader reader = null;
             try {
                 connection = new SqlConnection(connstr);
 
@@ -72,18 +72,18 @@ namespace Dorteza.MiniAccess.SqlServer {
                 connection.Open();
                 // CloseConnection ties the connection to the reader; the finally block closes both
                 // anyway, also when an exception occurs.
-                datereader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                reader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
 
-                while (datereader.Read()) {
+                while (reader.Read()) {
                     // Names are compared with ordinal, case-sensitive string equality, so "Test"
                     // does not match "test".
-                    if ((string)datereader["name"] == dbname) {
-                        createDate = (string)datereader["created"];
+                    if ((string)reader["name"] == dbname) {
+                        createDate = (string)reader["created"];
                         break;
                     }
                 }
             } finally {
-                if (datereader != null) datereader.Close();
+                if (reader != null) reader.Close();
                 if (connection != null) connection.Close();
             }
 
@@ -100,7 +100,7 @@ namespace Dorteza.MiniAccess.SqlServer {
 
         public static DateTime DbCreateFileDateTime(string dbname, string connstr) {
             SqlConnection connection = null;
-            SqlDataReader datereader = null;
+            SqlDataReader reader = null;
             string databasepath = null;
             try {
                 connection = new SqlConnection(connstr);
@@ -112,18 +112,18 @@ namespace Dorteza.MiniAccess.SqlServer {
                 command.CommandType = System.Data.CommandType.Text;
                 command.Parameters.AddWithValue("@dbname", (object)dbname ?? DBNull.Value);
                 connection.Open();
-                datereader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                reader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
                 //应该有两个result
-                if (datereader.NextResult()) {
+                if (reader.NextResult()) {
                     // NextResult has skipped the first result set; only the filename of the first
                     // file row is kept.
-                    while (datereader.Read()) {
-                        databasepath = (string)datereader["filename"];
+                    while (reader.Read()) {
+                        databasepath = (string)reader["filename"];
                         break;
                     }
                 }
             } finally {
-                if (datereader != null) datereader.Close();
+                if (reader != null) reader.Close();
                 if (connection != null) connection.Close();
             }
 
@@ -139,23 +139,23 @@ namespace Dorteza.MiniAccess.SqlServer {
 
         public static bool ExistDb(string dbname, string connstr) {
             SqlConnection connection = null;
-            SqlDataReader datereader = null;
+            SqlDataReader reader = null;
             bool exist = false;
             try {
                 connection = new SqlConnection(connstr);
                 SqlCommand command = new SqlCommand("sp_helpdb", connection);
                 command.CommandType = System.Data.CommandType.StoredProcedure;
                 connection.Open();
-                datereader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                reader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
 
-                while (datereader.Read()) {
-                    if ((string)datereader["name"] == dbname) {
+                while (reader.Read()) {
+                    if ((string)reader["name"] == dbname) {
                         exist = true;
                         break;
                     }
                 }
             } finally {
-                if (datereader != null) datereader.Close();
+                if (reader != null) reader.Close();
                 if (connection != null) connection.Close();
             }
             return exist;
@@ -165,8 +165,8 @@ namespace Dorteza.MiniAccess.SqlServer {
 
             // The table name goes into the text as given; count(*) returns an int, which the cast
             // expects.
-            string q = string.Format("select count(*) from {0}", tableName);
-            return (int)database.ExecuteScalar(System.Data.CommandType.Text, q);
+            string commandText = string.Format("select count(*) from {0}", tableName);
+            return (int)database.ExecuteScalar(System.Data.CommandType.Text, commandText);
         }
         /// <summary>
         /// 检查表中的一条记录的结构是否和预期一致
@@ -195,10 +195,10 @@ namespace Dorteza.MiniAccess.SqlServer {
                 database.AddInParameter(dbCommand, key, tableMap.GetColumn(key).DbType, keyDictionary[key]);
             }
             string result = "";
-            using (IDataReader idr = database.ExecuteReader(dbCommand)) {
+            using (IDataReader reader = database.ExecuteReader(dbCommand)) {
                 // Only the first returned row is compared; an empty result returns an error
                 // message instead of throwing.
-                if (!idr.Read()) return "ERROR: 没有找到记录。";
+                if (!reader.Read()) return "ERROR: 没有找到记录。";
 
                 foreach (string key in valueDictionary.Keys) {
                     Type type = tableMap.GetColumn(key).SystemType;
@@ -206,8 +206,8 @@ namespace Dorteza.MiniAccess.SqlServer {
                     // so an expected "42" matches a stored int 42, and null only matches NULL. Each
                     // mismatch appends a line naming the field, the expected value and the actual value.
                     Func<object, string> text = v => v == null || v is DBNull ? null : Convert.ChangeType(v, type).ToString();
-                    if (text(valueDictionary[key]) != text(idr[key])) {
-                        result += string.Format("\n{0}字段的值应为{1}，实际为{2}", key, valueDictionary[key], idr[key]);
+                    if (text(valueDictionary[key]) != text(reader[key])) {
+                        result += string.Format("\n{0}字段的值应为{1}，实际为{2}", key, valueDictionary[key], reader[key]);
                     }
                 }
             }
@@ -216,25 +216,25 @@ namespace Dorteza.MiniAccess.SqlServer {
         }
         private static string GetWhereCondition(System.Collections.Generic.ICollection<string> keys) {
 
-            string str = "";
+            string condition = "";
             foreach (string key in keys) {
-                str += key + "=@" + key + " AND ";
+                condition += key + "=@" + key + " AND ";
             }
             // Strips the trailing " AND " (five characters). An empty key collection makes the
             // length negative, and Substring throws ArgumentOutOfRangeException.
-            str = str.Substring(0, str.Length - 5);
-            return str;
+            condition = condition.Substring(0, condition.Length - 5);
+            return condition;
         }
 
         private static string GetSelectColumns(System.Collections.Generic.ICollection<string> columns) {
-            string str = "";
+            string columnList = "";
             foreach (string column in columns) {
-                str += column + ",";
+                columnList += column + ",";
             }
             // Drops the trailing comma; an empty collection makes Substring throw in the same way.
-            str = str.Substring(0, str.Length - 1);
+            columnList = columnList.Substring(0, columnList.Length - 1);
 
-            return str;
+            return columnList;
         }
         #endregion
     }

@@ -148,10 +148,10 @@ namespace Dorteza.MiniAccess.SqlServer
 		/// <param name="database"></param>
 		/// <param name="procedureName"></param>
 		/// <returns></returns>
-		static bool ExistsProcedure(Database database, string procname)
+		static bool ExistsProcedure(Database database, string procedureName)
 		{
 			StringBuilder strSql = new StringBuilder();
-			strSql.Append("IF EXISTS(SELECT * FROM sysobjects where id=object_id(N'" + procname.Replace("'", "''") + "') AND objectproperty(id,N'IsProcedure')=1)\r\n");
+			strSql.Append("IF EXISTS(SELECT * FROM sysobjects where id=object_id(N'" + procedureName.Replace("'", "''") + "') AND objectproperty(id,N'IsProcedure')=1)\r\n");
 			strSql.Append("Select 'True'\r\n");
 			strSql.Append("ELSE\r\n");
 			strSql.Append("Select 'False'\r\n");
@@ -164,9 +164,9 @@ namespace Dorteza.MiniAccess.SqlServer
 		/// </summary>
 		/// <param name="database"></param>
 		/// <param name="procedureName">存储过程名称</param>
-		static void DropProcedure(Database database, string procname)
+		static void DropProcedure(Database database, string procedureName)
 		{
-			string sql = "IF EXISTS(SELECT * FROM sysobjects where id=object_id(N'" + procname.Replace("'", "''") + "') AND objectproperty(id,N'IsProcedure')=1)\r\ndrop procedure " + procname;
+			string sql = "IF EXISTS(SELECT * FROM sysobjects where id=object_id(N'" + procedureName.Replace("'", "''") + "') AND objectproperty(id,N'IsProcedure')=1)\r\ndrop procedure " + procedureName;
 
 			database.ExecuteNonQuery(CommandType.Text, sql);
 		}
@@ -178,7 +178,7 @@ namespace Dorteza.MiniAccess.SqlServer
 		/// <param name="procedureName">存储过程名称</param>
 		/// <param name="identityColumn">数据表中标识列的名称（即自动增量列）</param>
 		/// <returns>存储过程文本</returns>
-		static string GetInsertProcedureText(string tablename, IList<ColumnMap> columnMaps, string procedureName, string identityColumn)
+		static string GetInsertProcedureText(string tableName, IList<ColumnMap> columnMaps, string procedureName, string identityColumn)
 		{
 			StringBuilder procedureText = new StringBuilder();
 			procedureText.Append("CREATE PROCEDURE " + procedureName + "\r\n");
@@ -196,7 +196,7 @@ namespace Dorteza.MiniAccess.SqlServer
 					first = false;
 			}
 			procedureText.Append("\r\nAS\r\n");
-			procedureText.Append(SqlBuilder.BuildInsertSql(tablename, columnMaps));
+			procedureText.Append(SqlBuilder.BuildInsertSql(tableName, columnMaps));
 			if (null != identityColumn && "" != identityColumn)
 			{
 				procedureText.Append("SET @" + string.Join("_", identityColumn.Split(' ')) + " = SCOPE_IDENTITY()\r\n");
@@ -209,9 +209,9 @@ namespace Dorteza.MiniAccess.SqlServer
 		/// <param name="columnMaps">数据表格列映射列表</param>
 		/// <param name="procedureName">存储过程名称</param>
 		/// <returns>存储过程脚本</returns>
-		static string GetDeleteProcedureText(string tablename, IList<ColumnMap> columnMaps, string procedureName)
+		static string GetDeleteProcedureText(string tableName, IList<ColumnMap> columnMaps, string procedureName)
 		{
-			string sql = SqlBuilder.BuildDeleteSql(tablename, columnMaps);
+			string sql = SqlBuilder.BuildDeleteSql(tableName, columnMaps);
 			StringBuilder procedureText = new StringBuilder();
 			procedureText.Append("CREATE PROCEDURE " + procedureName + "\r\n");
 			procedureText.Append(GetKeyParameters(columnMaps));
@@ -225,11 +225,11 @@ namespace Dorteza.MiniAccess.SqlServer
 		/// <param name="columnMaps">数据表格列映射列表</param>
 		/// <param name="procedureName">存储过程名称</param>
 		/// <returns>存储过程脚本</returns>
-		static string GetDeleteByConditionsProcedureText(string tablename, IList<ColumnMap> columnMaps, string procedureName)
+		static string GetDeleteByConditionsProcedureText(string tableName, IList<ColumnMap> columnMaps, string procedureName)
 		{
 			StringBuilder procedureText = new StringBuilder();
 			procedureText.Append("CREATE PROCEDURE " + procedureName + "\r\n\t@Conditions NVarChar(800)=null\r\nAS\r\n");
-			procedureText.Append(SqlBuilder.BuildDeleteByConditionsSql(tablename, columnMaps));
+			procedureText.Append(SqlBuilder.BuildDeleteByConditionsSql(tableName, columnMaps));
 			return procedureText.ToString();
 		}
 		/// <summary>
@@ -238,21 +238,19 @@ namespace Dorteza.MiniAccess.SqlServer
 		/// <param name="columnMaps">数据表格列映射列表</param>
 		/// <param name="procedureName">存储过程名称</param>
 		/// <returns>存储过程脚本</returns>
-		static string GetUpdateProcedureText(string tablename, IList<ColumnMap> columnMaps, string procedureName)
+		static string GetUpdateProcedureText(string tableName, IList<ColumnMap> columnMaps, string procedureName)
 		{
-			string sql = SqlBuilder.BuildUpdateSql(tablename, columnMaps);
+			string sql = SqlBuilder.BuildUpdateSql(tableName, columnMaps);
 			StringBuilder procedureText = new StringBuilder();
 			procedureText.Append("CREATE PROCEDURE " + procedureName + "\r\n");
 			/////参数生成
 			string prefix = "";
 			bool first = true;
-			ColumnMap cm;			//循环中使用到的变量
-			foreach (ColumnMap cmap in columnMaps)
+			foreach (ColumnMap columnMap in columnMaps)
 			{
-				cm = cmap;
-				if (cm.IsUpdate)
+				if (columnMap.IsUpdate)
 				{
-					if (cm.ColumnMapType == ColumnMapType.PrimaryKeyMap)
+					if (columnMap.ColumnMapType == ColumnMapType.PrimaryKeyMap)
 					{
 						prefix = "New_";
 					}
@@ -262,17 +260,16 @@ namespace Dorteza.MiniAccess.SqlServer
 					}
 					if (!first)
 						procedureText.Append(",\r\n");
-					procedureText.Append("\t" + GetParameterDeclaration(cm, prefix));
+					procedureText.Append("\t" + GetParameterDeclaration(columnMap, prefix));
 					if (first)
 						first = false;
 				}
 			}
-			foreach (ColumnMap cmat in columnMaps)
+			foreach (ColumnMap columnMap in columnMaps)
 			{
-				cm = cmat;
-				if (cm.ColumnMapType == ColumnMapType.PrimaryKeyMap)
+				if (columnMap.ColumnMapType == ColumnMapType.PrimaryKeyMap)
 				{
-					procedureText.Append(",\r\n\t" + GetParameterDeclaration(cm));
+					procedureText.Append(",\r\n\t" + GetParameterDeclaration(columnMap));
 				}
 			}
 			procedureText.Append("\r\nAS\r\n");
@@ -285,9 +282,9 @@ namespace Dorteza.MiniAccess.SqlServer
 		/// <param name="columnMaps">数据表格列映射列表</param>
 		/// <param name="procedureName">存储过程名称</param>
 		/// <returns>存储过程脚本</returns>
-		static string GetFetchProcedureText(string tablename, IList<ColumnMap> columnMaps, string procedureName)
+		static string GetFetchProcedureText(string tableName, IList<ColumnMap> columnMaps, string procedureName)
 		{
-			string sql = SqlBuilder.BuildSelectByKeysSql(tablename, columnMaps);
+			string sql = SqlBuilder.BuildSelectByKeysSql(tableName, columnMaps);
 			StringBuilder procedureText = new StringBuilder();
 			procedureText.Append("CREATE PROCEDURE " + procedureName + "\r\n");
 			procedureText.Append(GetKeyParameters(columnMaps));
@@ -301,11 +298,11 @@ namespace Dorteza.MiniAccess.SqlServer
 		/// <param name="columnMaps">数据表格列映射列表</param>
 		/// <param name="procedureName">存储过程名称</param>
 		/// <returns>存储过程脚本</returns>
-		static string GetSearchProcedureText(string tablename, IList<ColumnMap> columnMaps, string procedureName)
+		static string GetSearchProcedureText(string tableName, IList<ColumnMap> columnMaps, string procedureName)
 		{
 			StringBuilder procedureText = new StringBuilder();
 			procedureText.Append("CREATE PROCEDURE " + procedureName + "\r\n\t@Conditions NVarChar(800)=null\r\nAS\r\n");
-			procedureText.Append(SqlBuilder.BuildSelectByConditionsSql(tablename, columnMaps));
+			procedureText.Append(SqlBuilder.BuildSelectByConditionsSql(tableName, columnMaps));
 			return procedureText.ToString();
 		}
 		#region 中间方法

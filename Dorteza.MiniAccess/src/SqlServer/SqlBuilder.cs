@@ -31,14 +31,13 @@ namespace Dorteza.MiniAccess.SqlServer {
             //列名处理
             bool FirstColumn = true;
             foreach (ColumnMap columnMap in columnMaps) {
-                ColumnMap cm = columnMap;
-                if (!cm.IsInsert) continue;        //确认这个字段是否可以Insert。如果不能就抛弃这个字段
+                if (!columnMap.IsInsert) continue;        //确认这个字段是否可以Insert。如果不能就抛弃这个字段
 
                 // The separator goes before every entry but the first, so no trailing comma is
                 // left.
                 if (!FirstColumn) result.Append(",\r\n");
 
-                result.Append("\t" + ColumnNameString(cm.ColumnName));
+                result.Append("\t" + ColumnNameString(columnMap.ColumnName));
 
                 if (FirstColumn) FirstColumn = false;
             }
@@ -46,12 +45,11 @@ namespace Dorteza.MiniAccess.SqlServer {
             //另外一个括号部分
             FirstColumn = true;
             foreach (ColumnMap columnMap in columnMaps) {
-                ColumnMap cm = columnMap;
-                if (!cm.IsInsert) continue;
+                if (!columnMap.IsInsert) continue;
 
                 if (!FirstColumn) result.Append(",\r\n");
                 //第一次为与后面的列名对应，第二次为与SqlParameter对应
-                result.Append("\t" + ParameterString(cm.ColumnName));
+                result.Append("\t" + ParameterString(columnMap.ColumnName));
 
                 if (FirstColumn) FirstColumn = false;
             }
@@ -100,13 +98,12 @@ namespace Dorteza.MiniAccess.SqlServer {
             string prefix = "";
             bool FirstColumn = true;
             foreach (ColumnMap columnMap in columnMaps) {
-                ColumnMap cm = columnMap;
-                if (!cm.IsUpdate) continue;     //确定这个字段是否可以Update。如果不能就抛弃这个字段
+                if (!columnMap.IsUpdate) continue;     //确定这个字段是否可以Update。如果不能就抛弃这个字段
 
                 if (!FirstColumn) result.Append(",\r\n");
                 //不能修改主键概念的字段存在，因此我们根据这一点决定prefix
 
-                if (cm.ColumnMapType == ColumnMapType.PrimaryKeyMap) {
+                if (columnMap.ColumnMapType == ColumnMapType.PrimaryKeyMap) {
                     // An updatable key column takes its new value from a "New_" parameter, while
                     // the WHERE clause matches the current value under the plain name. Key Id and
                     // column Name give SET [Id] = @New_Id, [Name] = @Name WHERE [Id] = @Id.
@@ -116,7 +113,7 @@ namespace Dorteza.MiniAccess.SqlServer {
                     prefix = "";
                 }
 
-                result.Append("\t" + ColumnNameString(cm.ColumnName) + " = " + ParameterString(columnMap.ColumnName, prefix));
+                result.Append("\t" + ColumnNameString(columnMap.ColumnName) + " = " + ParameterString(columnMap.ColumnName, prefix));
                 if (FirstColumn) FirstColumn = false;
             }
             //如果一个字段都没有，则报错

@@ -75,7 +75,7 @@ namespace Dorteza.MiniAccess.SqlServer
             }
             #endregion
 
-            string text = null; ;
+            string text = null;
 
             #region CheckFileStream
             using (FileStream fileStream = new FileStream(pathFile, FileMode.Open, FileAccess.Read))

@@ -292,12 +292,12 @@ namespace Dorteza.MiniAccess.SqlServer
             // literal text.
             MatchCollection matchCollection = Regex.Matches(conditionTemplate, @"\{\d+\}", RegexOptions.Multiline);
             numList = new List<int>();
-            foreach (Match matche in matchCollection)
+            foreach (Match match in matchCollection)
             {
                 // A number at or past the argument count throws, so "{2}" with two arguments
                 // fails, while arguments that are never referenced are dropped. Digits too large
                 // for int make int.Parse throw OverflowException.
-                int num = int.Parse(Regex.Match(matche.Value, @"\d+", RegexOptions.Multiline).Value);
+                int num = int.Parse(Regex.Match(match.Value, @"\d+", RegexOptions.Multiline).Value);
                 if (num >= templateArgs.Length)
                 {
                     throw new Exception("格式错误或参数数量不对称");
@@ -337,9 +337,9 @@ namespace Dorteza.MiniAccess.SqlServer
         {
             // The drop runs only when sysobjects holds a procedure with that id, so dropping a
             // missing procedure does nothing instead of raising an error.
-            string dropProduceText = "IF EXISTS(SELECT * FROM sysobjects where id=object_id(N'" + EscapeLiteral(procedure) + "') AND objectproperty(id,N'IsProcedure')=1)\r\n";
-            dropProduceText += "drop procedure " + procedure;
-            ExecuteNonQuery(CommandType.Text, dropProduceText);
+            string dropProcedureText = "IF EXISTS(SELECT * FROM sysobjects where id=object_id(N'" + EscapeLiteral(procedure) + "') AND objectproperty(id,N'IsProcedure')=1)\r\n";
+            dropProcedureText += "drop procedure " + procedure;
+            ExecuteNonQuery(CommandType.Text, dropProcedureText);
         }
 
         /// <summary>
@@ -356,8 +356,8 @@ namespace Dorteza.MiniAccess.SqlServer
             sqlText.Append("Select 'False'\r\n");
             // The batch returns the text 'True' or 'False' as one scalar, which is compared here
             // as a string.
-            string b = ExecuteScalar(CommandType.Text, sqlText.ToString()).ToString();
-            return b == "True" ? true : false;
+            string result = ExecuteScalar(CommandType.Text, sqlText.ToString()).ToString();
+            return result == "True";
         }
 
         /// <summary>

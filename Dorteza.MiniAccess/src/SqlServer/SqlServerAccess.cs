@@ -178,7 +178,7 @@ namespace Dorteza.MiniAccess.SqlServer
         {
             Type type = typeof(T);
             TableMap tableMap = GetTableMap(type.FullName);
-            IList<T> a = new List<T>();
+            IList<T> list = new List<T>();
 
             using (IDataReader reader = GetDatabase().ExecuteReader(tableMap.SearchCommand, new object[] { condition }))
             {
@@ -186,17 +186,17 @@ namespace Dorteza.MiniAccess.SqlServer
                 {
                     T item = new T();
                     LoadFromReader(item, reader);
-                    a.Add(item);
+                    list.Add(item);
                 }
             }
-            return a;
+            return list;
         }
 
         public IList<T> SearchEntities<T>(string conditionTemplate, params object[] templateArgs) where T : IEntity, new()
         {
             Type type = typeof(T);
             TableMap tableMap = GetTableMap(type.FullName);
-            IList<T> a = new List<T>();
+            IList<T> list = new List<T>();
             string sql = string.Format("select * from {0} {1}", tableMap.TableName, conditionTemplate);
             using (IDataReader reader = GetDatabase().ExecuteReader(sql, templateArgs))
             {
@@ -204,10 +204,10 @@ namespace Dorteza.MiniAccess.SqlServer
                 {
                     T item = new T();
                     LoadFromReader(item, reader);
-                    a.Add(item);
+                    list.Add(item);
                 }
             }
-            return a;
+            return list;
         }
 
 

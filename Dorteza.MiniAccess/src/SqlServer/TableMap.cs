@@ -192,20 +192,19 @@ namespace Dorteza.MiniAccess.SqlServer
                 }
 
                 foreach(dynamic item in database.LoadObjectList(reader)) {
-                    dynamic obj = item;
-                    ColumnMap cloum = new ColumnMap();
-                    cloum.ColumnName = obj.Column_name;
-                    cloum.Type = obj.Type;
-                    cloum.Computed = obj.Computed;
-                    cloum.Length = (int)obj.Length;
-                    cloum.Prec = obj.Prec;
-                    cloum.Scale = obj.Scale;
-                    cloum.Nullable = obj.Nullable;
-                    cloum.TrimTrailingBlanks = obj.TrimTrailingBlanks;
-                    cloum.FixedLenNullInSource = obj.FixedLenNullInSource;
-                    cloum.Collation = obj.Collation;
-                    SetColumnTypes(cloum);
-                    this.ColumnMaps.Add(cloum);
+                    ColumnMap columnMap = new ColumnMap();
+                    columnMap.ColumnName = item.Column_name;
+                    columnMap.Type = item.Type;
+                    columnMap.Computed = item.Computed;
+                    columnMap.Length = (int)item.Length;
+                    columnMap.Prec = item.Prec;
+                    columnMap.Scale = item.Scale;
+                    columnMap.Nullable = item.Nullable;
+                    columnMap.TrimTrailingBlanks = item.TrimTrailingBlanks;
+                    columnMap.FixedLenNullInSource = item.FixedLenNullInSource;
+                    columnMap.Collation = item.Collation;
+                    SetColumnTypes(columnMap);
+                    this.ColumnMaps.Add(columnMap);
                 }
 
                 if (!reader.NextResult())
@@ -214,10 +213,10 @@ namespace Dorteza.MiniAccess.SqlServer
                 }
 
                 reader.Read();
-                dynamic item2 = database.LoadObject(reader);
-                if (((string)item2.Identity) != "No identity column defined.")
+                dynamic identityInfo = database.LoadObject(reader);
+                if (((string)identityInfo.Identity) != "No identity column defined.")
                 {
-                    this.identityColumn = item2.Identity;
+                    this.identityColumn = identityInfo.Identity;
                 }
             
                 if (!reader.NextResult())
@@ -261,13 +260,13 @@ namespace Dorteza.MiniAccess.SqlServer
                 foreach (dynamic item in items) {
                     if (item.constraint_type.StartsWith("PRIMARY KEY"))
                     {
-                        string s = item.constraint_keys;
+                        string constraintKeys = item.constraint_keys;
                         char[] sep = { ',' };
-                        string[] tmpArr = s.Split(sep);
-                        foreach (string str in tmpArr)
+                        string[] keyNames = constraintKeys.Split(sep);
+                        foreach (string key in keyNames)
                         {
-                            if (!string.IsNullOrEmpty(str.Trim()))
-                                this.primaryKeyColumns.Add(str.Trim());
+                            if (!string.IsNullOrEmpty(key.Trim()))
+                                this.primaryKeyColumns.Add(key.Trim());
                         }
                     }
                     if (item.constraint_type.StartsWith("FOREIGN KEY"))
@@ -350,10 +349,10 @@ namespace Dorteza.MiniAccess.SqlServer
 
         private void SetColumnMapsFromXml(IList<PropertyTag> properties)
         {
-            foreach (PropertyTag propTags in properties)
+            foreach (PropertyTag propertyTag in properties)
             {
-                string propname = propTags.Name;
-                string colname = propTags.Column;
+                string propname = propertyTag.Name;
+                string colname = propertyTag.Column;
                 if (colname == null)
                 {
                     colname = propname;
@@ -364,9 +363,9 @@ namespace Dorteza.MiniAccess.SqlServer
                     if (columnMap.ColumnName == colname)
                     {
                         columnMap.PropertyName = propname;
-                        columnMap.ColumnMapType = propTags.MapType;
-                        if (propTags.Update != null) columnMap.IsUpdate = (propTags.Update.ToLower() == "true");
-                        if (propTags.Insert != null) columnMap.IsInsert = (propTags.Insert.ToLower() == "true");
+                        columnMap.ColumnMapType = propertyTag.MapType;
+                        if (propertyTag.Update != null) columnMap.IsUpdate = (propertyTag.Update.ToLower() == "true");
+                        if (propertyTag.Insert != null) columnMap.IsInsert = (propertyTag.Insert.ToLower() == "true");
                         break;
                     }
                 }
@@ -417,8 +416,8 @@ namespace Dorteza.MiniAccess.SqlServer
 
 		private static string GetPropertyName(string colname)
         {
-            string pn = colname.Substring(0, 1).ToUpper() + colname.Substring(1);
-            return string.Join("_", pn.Split(' '));
+            string propertyName = colname.Substring(0, 1).ToUpper() + colname.Substring(1);
+            return string.Join("_", propertyName.Split(' '));
         }
 
 		private static string GetFieldValue(object fieldValue)
