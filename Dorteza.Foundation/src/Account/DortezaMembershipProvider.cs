@@ -221,7 +221,6 @@ namespace Dorteza.Account
         {
             var args = new ValidatePasswordEventArgs(username, password, true);
             OnValidatingPassword(args);
-            DateTime currentTimeUtc;
 
             if (args.Cancel)
             {
@@ -241,8 +240,6 @@ namespace Dorteza.Account
                 status = MembershipCreateStatus.DuplicateUserName;
                 return null;
             }
-
-            currentTimeUtc = DateTime.Now;
 
             if (providerUserKey == null)
             {
@@ -276,7 +273,7 @@ namespace Dorteza.Account
             return GetUser(username, false);
         }
 
-        private void CreateRegisterUser(string username, string encodePassword, string email, string passwordQuestion, string encodePasswordAnswer, bool isApproved, Guid userGuid)
+        private void CreateRegisterUser(string username, string encodedPassword, string email, string passwordQuestion, string encodedPasswordAnswer, bool isApproved, Guid userGuid)
         {
             UserEntity ue = UserEntity.Fetch(userGuid);
             if (ue == null)
@@ -293,11 +290,11 @@ namespace Dorteza.Account
             rue.UserGuid = userGuid;
             rue.UserName = username;
             rue.LoweredUserName = username.ToLower();
-            rue.Password = encodePassword;
+            rue.Password = encodedPassword;
             rue.Email = email;
             rue.LoweredEmail = email?.ToLower();
             rue.PasswordQuestion = passwordQuestion;
-            rue.PasswordAnswer = encodePasswordAnswer;
+            rue.PasswordAnswer = encodedPasswordAnswer;
             rue.IsApproved = isApproved;
             rue.Comment = "";
             rue.CreateDate = DateTime.Now;
@@ -329,8 +326,7 @@ namespace Dorteza.Account
 
         public override Boolean DeleteUser(String username, Boolean deleteAllRelatedData)
         {
-            int rows = RegisterUserEntity.DeleteByUIX_AccountContextCode_LoweredUserName(GetAccountContext().AccountContextCode, username.ToLower());
-            return (rows == 0) ? false : true;
+            return RegisterUserEntity.DeleteByUIX_AccountContextCode_LoweredUserName(GetAccountContext().AccountContextCode, username.ToLower()) != 0;
         }
 
         public override MembershipUserCollection GetAllUsers(int pageIndex, int pageSize, out int totalRecords)
@@ -447,8 +443,7 @@ namespace Dorteza.Account
             rue.FailedPasswordAttemptCount = 0;
             rue.FailedPasswordAnswerAttemptCount = 0;
             rue.LastLockedOutDate = DateTime.Now;
-            int rows = rue.Save();
-            return rows == 1 ? true : false;
+            return rue.Save() == 1;
         }
 
         public override String GetUserNameByEmail(String email)
@@ -594,23 +589,23 @@ namespace Dorteza.Account
         }
         private Boolean CheckPassword(String password, String dbpassword)
         {
-            String pass1 = password;
-            String pass2 = dbpassword;
+            String suppliedPassword = password;
+            String storedPassword = dbpassword;
 
             switch ((this.GetAccountContext().PasswordFormat))
             {
                 case "Encrypted":
-                    pass2 = UnEncodePassword(dbpassword);
+                    storedPassword = UnEncodePassword(dbpassword);
                     break;
 
                 case "Hashed":
-                    pass1 = EncodePassword(password);
+                    suppliedPassword = EncodePassword(password);
                     break;
 
                 default:
                     break;
             }
-            if (pass1 == pass2)
+            if (suppliedPassword == storedPassword)
             {
                 return true;
             }
@@ -708,18 +703,18 @@ namespace Dorteza.Account
             return muc;
         }
 
-        private static IList<RegisterUserEntity> PageFromEntities<RegisterUserEntity>(IList<RegisterUserEntity> entities, int pageIndex, int pageSize, out int totalRecords)
+        private static IList<TEntity> PageFromEntities<TEntity>(IList<TEntity> entities, int pageIndex, int pageSize, out int totalRecords)
         {
-            IList<RegisterUserEntity> btemp = new List<RegisterUserEntity>();
+            IList<TEntity> page = new List<TEntity>();
 
             totalRecords = entities.Count;
 
-            for (int x = 0; x < totalRecords; x++)
+            for (int i = 0; i < totalRecords; i++)
             {
-                if ((x >= pageIndex * pageSize && x < (pageIndex + 1) * pageSize)) btemp.Add(entities[x]);
+                if ((i >= pageIndex * pageSize && i < (pageIndex + 1) * pageSize)) page.Add(entities[i]);
             }
 
-            return btemp;
+            return page;
         }
         private RegisterUserEntity GetUserByName(String username)
         {

@@ -195,7 +195,7 @@ namespace Dorteza.Account {
         }
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("CreateRegisterUser@7")]
         
-        public void CreateRegisterUser(string username, string encodePassword, string email, string passwordQuestion, string encodePasswordAnswer, bool isApproved, global::System.Guid userGuid) {
+        public void CreateRegisterUser(string username, string encodedPassword, string email, string passwordQuestion, string encodedPasswordAnswer, bool isApproved, global::System.Guid userGuid) {
             global::System.Type[] a = new System.Type[7];
             object[] b = new object[7];
             a[0] = typeof(string);
@@ -206,10 +206,10 @@ namespace Dorteza.Account {
             a[5] = typeof(bool);
             a[6] = typeof(global::System.Guid);
             b[0] = username;
-            b[1] = encodePassword;
+            b[1] = encodedPassword;
             b[2] = email;
             b[3] = passwordQuestion;
-            b[4] = encodePasswordAnswer;
+            b[4] = encodedPasswordAnswer;
             b[5] = isApproved;
             b[6] = userGuid;
             m_privateObject.Invoke("CreateRegisterUser", a, b);

@@ -33,9 +33,9 @@ namespace Dorteza.HostServer
                 var site = new Site();
                 // If no "SiteDatabase" entry exists, the indexer returns null and the next line
                 // throws NullReferenceException.
-                var connStdbc = ConfigurationManager.ConnectionStrings["SiteDatabase"];
-                site.ConnectionString = connStdbc.ConnectionString;
-                site.ProviderName = connStdbc.ProviderName;
+                var siteConnection = ConfigurationManager.ConnectionStrings["SiteDatabase"];
+                site.ConnectionString = siteConnection.ConnectionString;
+                site.ProviderName = siteConnection.ProviderName;
                 site.StorageLocation = ConfigurationManager.AppSettings["SiteFolder"];
 
                 var ware = new Ware();
@@ -49,11 +49,11 @@ namespace Dorteza.HostServer
                 siteware.AccountContextName = ConfigurationManager.AppSettings["SiteWareAccountContextName"];
                 // "SiteWareDatabase" is optional; when it is absent, the SiteWare connection
                 // fields stay unset.
-                var sitewareConnStdbc = ConfigurationManager.ConnectionStrings["SiteWareDatabase"];
-                if (sitewareConnStdbc != null)
+                var siteWareConnection = ConfigurationManager.ConnectionStrings["SiteWareDatabase"];
+                if (siteWareConnection != null)
                 {
-                    siteware.ConnectionString = sitewareConnStdbc.ConnectionString;
-                    siteware.ProviderName = sitewareConnStdbc.ProviderName;
+                    siteware.ConnectionString = siteWareConnection.ConnectionString;
+                    siteware.ProviderName = siteWareConnection.ProviderName;
                 }
             }
 

@@ -72,34 +72,33 @@ namespace Dorteza.HostServer
 
         public IDictionary<string, List<string>> GetDomains()
         {
-            Dictionary<string, List<string>> dictionary = new Dictionary<string, List<string>>();
             ObjectCache current = System.Runtime.Caching.MemoryCache.Default;
             string key = "SITE_DOMAINS_" + this.SiteGuid;
-            IDictionary<string, List<string>> dictionary2 = current[key] as IDictionary<string, List<string>>;
-            if (dictionary2 == null)
+            IDictionary<string, List<string>> domainsByType = current[key] as IDictionary<string, List<string>>;
+            if (domainsByType == null)
             {
-                dictionary2 = new Dictionary<string, List<string>>();
+                domainsByType = new Dictionary<string, List<string>>();
                 foreach (DomainEntity entity in DomainEntity.SearchEntities("WHERE SiteGuid='" + this.SiteGuid + "'"))
                 {
                     // Types are grouped case-insensitively by lowercasing, so "Primary" and
                     // "primary" share one list in query order.
-                    if (dictionary2.ContainsKey(entity.DomainType.ToLower()))
+                    if (domainsByType.ContainsKey(entity.DomainType.ToLower()))
                     {
-                        dictionary2[entity.DomainType.ToLower()].Add(entity.DomainName);
+                        domainsByType[entity.DomainType.ToLower()].Add(entity.DomainName);
                     }
                     else
                     {
                         List<string> list = new List<string>();
                         list.Add(entity.DomainName);
-                        dictionary2.Add(entity.DomainType.ToLower(), list);
+                        domainsByType.Add(entity.DomainType.ToLower(), list);
                     }
                 }
                 // A default policy sets no expiration, so the grouping stays cached until the
                 // cache itself removes it.
                 CacheItemPolicy policy = new CacheItemPolicy();
-                current.Set(key, dictionary2, policy, null);
+                current.Set(key, domainsByType, policy, null);
             }
-            return dictionary2;
+            return domainsByType;
         }
 
         public static Domain CurrentDomain
@@ -108,11 +107,11 @@ namespace Dorteza.HostServer
             {
                 // Domain keys are matched in lowercase; an unknown host yields null rather than an
                 // exception.
-                string str = HttpContext.Current.Request.Url.DnsSafeHost.ToLower();
+                string host = HttpContext.Current.Request.Url.DnsSafeHost.ToLower();
                 IDictionary<string, Domain> allDomains = Domain.GetAllDomains();
-                if (allDomains.ContainsKey(str))
+                if (allDomains.ContainsKey(host))
                 {
-                    return allDomains[str];
+                    return allDomains[host];
                 }
                 return null;
             }
@@ -146,9 +145,8 @@ namespace Dorteza.HostServer
         public static Site GetCurrent()
         {
             // Lowercases the host so it matches the domain keys, as CurrentDomain does.
-            string str = HttpContext.Current.Request.Url.DnsSafeHost.ToLower();
-            Site byDomainName = GetByDomainName(str);
-            return byDomainName;
+            string host = HttpContext.Current.Request.Url.DnsSafeHost.ToLower();
+            return GetByDomainName(host);
         }
 
         /// <summary>

@@ -45,8 +45,8 @@ namespace Dorteza.HostServer
         {
             // The URL is made client-absolute so that it compares against the root-based route
             // built below.
-            var abloutusrl = WebUtility.ToClientAbsoluteUrl(url);
-            bool isDyn = false;
+            var absoluteUrl = WebUtility.ToClientAbsoluteUrl(url);
+            bool isDynamic = false;
             // A null map throws here; the fixed context sets an empty map, so with it this always
             // returns false.
             foreach (var kvPair in DynamicPathMaps)
@@ -54,14 +54,14 @@ namespace Dorteza.HostServer
                 // With root "/app/" and key "imgd", the route is "/app/imgd", which matches
                 // "/app/imgd/icon.png" and also "/app/imgdx".
                 var route = VirtualPathUtility.ToAbsolute("~/") + kvPair.Key;
-                if (abloutusrl.StartsWith(route))
+                if (absoluteUrl.StartsWith(route))
                 {
-                    isDyn = true;
+                    isDynamic = true;
                     break;
                 }
             }
 
-            return isDyn;
+            return isDynamic;
         }
     }
 }

@@ -79,8 +79,7 @@ namespace Dorteza.Setting
         {
             string  fileName = "settings.xml";
             String dir = AppDomain.CurrentDomain.BaseDirectory;
-            String file="";
-            file = Path.Combine(dir, fileName);
+            String file = Path.Combine(dir, fileName);
             if (File.Exists(file))
                 return file;
             file = Path.Combine(dir, "Bin\\" + fileName);
